@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -7,14 +9,44 @@ using Xunit;
 /// <summary>Each test starts from an empty scene, empty prefs and fixed random rolls.</summary>
 public abstract class GameTest
 {
+    /// <summary>What the game printed, the toasts among it.</summary>
+    protected readonly StringWriter console = new StringWriter();
+
     protected GameTest()
     {
         Engine.Reset();
-        Random.InitState(7);
+        UnityEngine.Random.InitState(7);
+        Console.SetOut(console);
     }
 
     protected static void Frames(int count)
     {
         for (int i = 0; i < count; i++) Engine.Frame();
     }
+
+    /// <summary>Loads one of the start's scenes and runs its first frame.</summary>
+    protected static void Load(string scene)
+    {
+        Scenes.Register();
+        Application.LoadLevel(scene);
+        Frames(2);
+    }
+
+    /// <summary>A tap at the point, then one more frame, in which a scene it loads wakes.</summary>
+    protected static void Tap(float x, float y)
+    {
+        Input.Press(x, y);
+        Frames(1);
+        Input.Release();
+        Frames(1);
+    }
+
+    /// <summary>A tap on the named object where it stands.</summary>
+    protected static void Tap(string name)
+    {
+        Vector3 at = GameObject.Find(name).transform.position;
+        Tap(at.x, at.y);
+    }
+
+    protected bool Toasted() { return console.ToString().Contains("toast: Not enough money Watch Ads to win"); }
 }
