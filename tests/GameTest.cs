@@ -32,6 +32,23 @@ public abstract class GameTest
         Frames(2);
     }
 
+    /// <summary>Loads one of the start's scenes without waking it, so a test can set it up first.</summary>
+    protected static void Build(string scene)
+    {
+        Scenes.Register();
+        Application.LoadLevel(scene);
+        Frames(1);
+    }
+
+    protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+
+    /// <summary>Taps the ball where it waits on the paddle.</summary>
+    protected static void Launch()
+    {
+        Vector3 ball = GameObject.FindGameObjectWithTag("ball").transform.position;
+        Tap(ball.x, ball.y);
+    }
+
     /// <summary>A tap at the point, then one more frame, in which a scene it loads wakes.</summary>
     protected static void Tap(float x, float y)
     {

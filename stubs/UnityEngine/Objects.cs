@@ -38,6 +38,12 @@ namespace UnityEngine
             return (T)(Object)copy;
         }
         public static void Destroy(Object obj) { Engine.destroys.Add(obj); }
+
+        /// <summary>Stand-in only, for the tests: the components of that type on active scene objects.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Component
+        {
+            return Engine.Active().SelectMany(o => o.GetComponents<T>()).ToArray();
+        }
     }
 
     public sealed class GameObject : Object
