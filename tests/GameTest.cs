@@ -17,6 +17,7 @@ public abstract class GameTest
         Engine.Reset();
         UnityEngine.Random.InitState(7);
         Console.SetOut(console);
+        Console.SetError(console);
     }
 
     protected static void Frames(int count)

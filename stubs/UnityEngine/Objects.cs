@@ -37,7 +37,7 @@ namespace UnityEngine
             copy.transform.rotation = rotation;
             return (T)(Object)copy;
         }
-        public static void Destroy(Object obj) { Engine.destroys.Add(obj); }
+        public static void Destroy(Object obj) { if (!(obj is null)) Engine.destroys.Add(obj); }
 
         /// <summary>Stand-in only, for the tests: the components of that type on active scene objects.</summary>
         public static T[] FindObjectsOfType<T>() where T : Component

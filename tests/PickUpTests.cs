@@ -1,0 +1,386 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Pick-ups falling onto the paddle in the start's level, with the prefabs a scene's assets hold.
+public class PickUpTests : GameTest
+{
+    static GameObject Player { get { return GameObject.FindGameObjectWithTag("Player"); } }
+    static GameObject Ball { get { return GameObject.FindGameObjectWithTag("ball"); } }
+    static superbrick[] Bricks { get { return Object.FindObjectsOfType<superbrick>(); } }
+
+    static GameObject Prefab(string name, float gravity, bool trigger, bool circle = true, string tag = "Untagged")
+    {
+        var o = new GameObject(name) { tag = tag };
+        o.AddComponent<Rigidbody2D>().gravityScale = gravity;
+        Collider2D shape = circle ? o.AddComponent<CircleCollider2D>() : (Collider2D)o.AddComponent<BoxCollider2D>();
+        if (!circle) ((BoxCollider2D)shape).size = new Vector2(0.6f, 0.3f);
+        shape.isTrigger = trigger;
+        o.AddComponent<SpriteRenderer>();
+        o.AddComponent<Animation>();
+        return o.AsPrefab();
+    }
+
+    /// <summary>A falling pick-up; those that time their own end keep no pwedtimedestroy.</summary>
+    static T PickUp<T>(bool removedBelow = true) where T : Component, new()
+    {
+        GameObject o = Prefab(typeof(T).Name, 1, true, false);
+        if (removedBelow) o.AddComponent<pwedtimedestroy>();
+        return o.AddComponent<T>();
+    }
+
+    static GameObject PlainBall()
+    {
+        GameObject ball = Prefab("plain ball", 0, false, true, "ball");
+        ball.AddComponent<ballsmov>();
+        return ball;
+    }
+
+    /// <summary>The level with its ball launched and then held still, out of the way, at the point.</summary>
+    void Play(float x = -6, float y = 0)
+    {
+        Load("1.1");
+        Launch();
+        Ball.transform.position = new Vector3(x, y, 0);
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
+    }
+
+    /// <summary>The middle brick breaks to its first stage and drops the pick-up; it falls to the paddle.</summary>
+    static void DropFromABrick(Component pickUp)
+    {
+        superbrick brick = Bricks.First(b => b.transform.position.x == 0);
+        brick.power = pickUp.gameObject;
+        brick.hitnum = 1;
+        Frames(64);
+    }
+
+    /// <summary>The pick-up falls from just above the paddle and meets it in its second frame.</summary>
+    static void DropOnThePaddle(Component pickUp)
+    {
+        Object.Instantiate(pickUp.gameObject, Player.transform.position + new Vector3(0, 0.356f, 0), Quaternion.identity);
+        Frames(2);
+    }
+
+    [Fact]
+    public void PaddlePickUpDroppedByABrickWidensThePaddle()
+    {
+        Play();
+        DropFromABrick(PickUp<biger>());
+        Assert.Equal(1.2f, Player.transform.localScale.x, 3);
+        Assert.Empty(Object.FindObjectsOfType<biger>());
+    }
+
+    [Theory]
+    [InlineData("biger", 1.9f, 2.1f)]
+    [InlineData("biger", 2f, 2f)]
+    [InlineData("smal", 0.8f, 0.6f)]
+    [InlineData("smal", 0.6f, 0.6f)]
+    public void PaddleWidthStaysWithinItsBounds(string kind, float width, float after)
+    {
+        Play();
+        Player.transform.localScale = new Vector3(width, 1, 1);
+        DropOnThePaddle(kind == "biger" ? PickUp<biger>() : (Component)PickUp<smal>());
+        Assert.Equal(after, Player.transform.localScale.x, 3);
+    }
+
+    [Theory]
+    [InlineData("speedup", 0.2f, 0.25f)]
+    [InlineData("speedup", 0f, 0f)]
+    [InlineData("speeddown", 0.2f, 0.15f)]
+    [InlineData("invers", 0.2f, -0.2f)]
+    [InlineData("speed2", 0.2f, 0.4f)]
+    public void SpeedPickUpsStepThePaddleSpeed(string kind, float speed, float after)
+    {
+        Play();
+        Player.GetComponent<playermov>().speed = new Vector3(speed, 0, 0);
+        Component pickUp = kind == "speedup" ? PickUp<speedup>() : kind == "speeddown" ? PickUp<speeddown>()
+            : kind == "invers" ? PickUp<invers>() : (Component)PickUp<speed2>();
+        DropOnThePaddle(pickUp);
+        Assert.Equal(after, Player.GetComponent<playermov>().speed.x, 3);
+        Assert.Equal(kind == "speed2" ? 2 : 1, Time.timeScale);
+    }
+
+    [Fact]
+    public void UncaughtDropIsRemovedBelowTheLine()
+    {
+        Play();
+        Player.transform.position = new Vector3(6, -4.8f, 0);
+        DropFromABrick(PickUp<biger>());
+        Assert.Single(Object.FindObjectsOfType<biger>());
+        Frames(20);
+        Assert.Empty(Object.FindObjectsOfType<biger>());
+        Assert.Equal(1, Player.transform.localScale.x);
+    }
+
+    fireball FirePickUp()
+    {
+        fireball pickUp = PickUp<fireball>();
+        pickUp.fireballpref = Prefab("fire ball", 0, true, true, "ball");
+        pickUp.fireballpref.AddComponent<fireballmov>().ballpref = PlainBall();
+        return pickUp;
+    }
+
+    [Fact]
+    public void BallPickUpDroppedByABrickTurnsTheBallToFire()
+    {
+        Play(-6, -2);
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
+        DropFromABrick(FirePickUp());
+        Assert.NotNull(Ball.GetComponent<fireballmov>());
+        Assert.Equal(-5, Ball.transform.position.z);
+        Assert.Empty(Object.FindObjectsOfType<ballmov>());
+    }
+
+    [Fact]
+    public void FireBallPassesThroughBricksCountingHitsThenTurnsPlainAfterTenSeconds()
+    {
+        Play(0, -4);
+        DropOnThePaddle(FirePickUp());
+        GameObject fire = Ball;
+        fire.transform.position = new Vector3(-4, 2, 0);
+        fire.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
+        Frames(12);
+        Assert.DoesNotContain(Bricks, b => b.transform.position.x == -4);
+        Assert.Equal(6, Bricks.Length);
+        fire.transform.position = new Vector3(-4, 0, 0);
+        fire.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
+        Frames(470);
+        Assert.True(fire != null);
+        Frames(20);
+        Assert.True(fire == null);
+        Assert.NotNull(Ball.GetComponent<ballsmov>());
+        Assert.Equal(-4, Ball.transform.position.x, 3);
+    }
+
+    [Fact]
+    public void ExplodingBallBlastsTheBricksNearTheOneItHits()
+    {
+        Play(0, -4);
+        exball pickUp = PickUp<exball>();
+        GameObject exploding = Prefab("exploding ball", 0, false, true, "ball");
+        exballmov explosive = exploding.AddComponent<exballmov>();
+        explosive.ballpref = PlainBall();
+        explosive.expref = new GameObject("explosion").AsPrefab();
+        explosive.expref.AddComponent<Rigidbody2D>().isKinematic = true;
+        explosive.expref.AddComponent<CircleCollider2D>().isTrigger = true;
+        explosive.expref.AddComponent<ex>();
+        pickUp.exballpref = exploding;
+        DropOnThePaddle(pickUp);
+        Assert.NotNull(Ball.GetComponent<exballmov>());
+        Ball.transform.position = new Vector3(0, 2, 0);
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
+        Frames(5);
+        Assert.NotNull(Ball.GetComponent<ballsmov>());
+        Assert.Equal(7, Ball.GetComponent<Rigidbody2D>().velocity.y, 1);
+        Assert.Single(Object.FindObjectsOfType<ex>());
+        Frames(35);
+        // The plain ball, left inside the hit brick, leaves it for a second hit that breaks it.
+        Assert.Equal(new[] { -6f, -4, 4, 6 }, Bricks.Select(b => b.transform.position.x).OrderBy(x => x));
+    }
+
+    [Fact]
+    public void FreezeBallPickUpFansThreeBallsFromTheBallsVelocity()
+    {
+        Play(-6, -5);
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
+        couldball pickUp = PickUp<couldball>();
+        pickUp.couldballpref = Prefab("freeze ball", 0, true);
+        pickUp.couldballpref.AddComponent<couldballmov>();
+        DropOnThePaddle(pickUp);
+        couldballmov[] balls = Object.FindObjectsOfType<couldballmov>();
+        Assert.Equal(new[] { new Vector2(0, 10.5f), new Vector2(5, 7), new Vector2(-5, 7) },
+            balls.Select(b => b.GetComponent<Rigidbody2D>().velocity));
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
+        Frames(510);
+        Assert.Empty(Object.FindObjectsOfType<couldballmov>());
+    }
+
+    pinballpower PinPickUp()
+    {
+        pinballpower pickUp = PickUp<pinballpower>();
+        pickUp.pinballpref = Prefab("pinball", 1, false);
+        pickUp.pinballpref.AddComponent<CircleCollider2D>().isTrigger = true;
+        pickUp.pinballpref.AddComponent<pinball>();
+        return pickUp;
+    }
+
+    [Fact]
+    public void PinballsDropFromTheTopAndGoOnThePaddle()
+    {
+        Play();
+        DropOnThePaddle(PinPickUp());
+        pinball[] pins = Object.FindObjectsOfType<pinball>();
+        Assert.Equal(new[] { -5f, 0, 5 }, pins.Select(p => p.transform.position.x).OrderBy(x => x));
+        Assert.All(pins, p => Assert.InRange(p.GetComponent<Rigidbody2D>().velocity.x, -5, 4));
+        Player.transform.position = new Vector3(pins[0].transform.position.x, 4.5f, 0);
+        Player.GetComponent<playermov>().enabled = false;
+        Frames(2);
+        Assert.Equal(2, Object.FindObjectsOfType<pinball>().Length);
+    }
+
+    [Fact]
+    public void PinballHitsBricksAndGoesAfterTenContacts()
+    {
+        Play();
+        DropOnThePaddle(PinPickUp());
+        pinball pin = Object.FindObjectsOfType<pinball>()[0];
+        Rigidbody2D body = pin.GetComponent<Rigidbody2D>();
+        foreach (float x in new[] { 2f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f })
+        {
+            Assert.True(pin != null);
+            pin.transform.position = new Vector3(x, 3, 0);
+            body.velocity = new Vector2(0, 0);
+            Frames(1);
+            pin.transform.position = new Vector3(-3, 1, 0);
+            Frames(1);
+        }
+        Assert.True(pin == null);
+        Assert.DoesNotContain(Bricks, b => b.transform.position.x == 2);
+    }
+
+    [Theory]
+    [InlineData("fireball")]
+    [InlineData("couldball")]
+    [InlineData("pinballpower")]
+    [InlineData("dead")]
+    [InlineData("canonpower")]
+    [InlineData("shorikenpower")]
+    public void BallAndWeaponPickUpsWaitForTheLaunch(string kind)
+    {
+        Load("1.1");
+        Component pickUp = kind == "fireball" ? FirePickUp() : kind == "couldball" ? PickUp<couldball>()
+            : kind == "pinballpower" ? PinPickUp() : kind == "dead" ? PickUp<dead>()
+            : kind == "canonpower" ? PickUp<canonpower>() : (Component)PickUp<shorikenpower>(false);
+        DropOnThePaddle(pickUp);
+        Assert.NotNull(Ball.GetComponent<ballmov>());
+        Assert.Single(Object.FindObjectsOfType<Transform>(), t => t.name == kind + "(Clone)");
+        Assert.Single(Object.FindObjectsOfType<Transform>(), t => t.name.EndsWith("(Clone)"));
+    }
+
+    [Fact]
+    public void DeadPickUpTakesTheBallAndTheLevelIsLost()
+    {
+        Play();
+        DropOnThePaddle(PickUp<dead>());
+        Assert.Null(Ball);
+        Assert.Empty(Object.FindObjectsOfType<dead>());
+        Frames(1);
+        Assert.NotNull(GameObject.Find("lose"));
+    }
+
+    [Fact]
+    public void InvisiblePickUpPlaysTheBallsClipForTenSeconds()
+    {
+        Play();
+        DropOnThePaddle(PickUp<invisiblpower>());
+        Animation clip = Ball.GetComponent<Animation>();
+        Assert.True(clip.isPlaying);
+        Frames(480);
+        Assert.True(clip.isPlaying);
+        Frames(30);
+        Assert.False(clip.isPlaying);
+    }
+
+    canonpower CannonPickUp()
+    {
+        canonpower pickUp = PickUp<canonpower>();
+        pickUp.cannonpref = new GameObject("cannon") { tag = "cannon" }.AsPrefab();
+        cannon gun = pickUp.cannonpref.AddComponent<cannon>();
+        gun.shot = Prefab("shot", 0, true, false);
+        gun.shot.AddComponent<shotmov>();
+        return pickUp;
+    }
+
+    [Fact]
+    public void WeaponPickUpDroppedByABrickMountsCannonsThatFireForTenSeconds()
+    {
+        Play();
+        DropFromABrick(CannonPickUp());
+        GameObject[] cannons = GameObject.FindGameObjectsWithTag("cannon");
+        Assert.Equal(new[] { 1.33f, -1.3f }, cannons.Select(c => c.transform.position.x));
+        Assert.All(cannons, c => Assert.Equal(-4.52f, c.transform.position.y, 3));
+        Input.Hold(KeyCode.RightArrow, true);
+        Frames(5);
+        Input.Hold(KeyCode.RightArrow, false);
+        Assert.Equal(2.33f, cannons[0].transform.position.x, 3);
+        Frames(17);
+        shotmov[] shots = Object.FindObjectsOfType<shotmov>();
+        Assert.Equal(4, shots.Length);
+        Assert.All(shots, s => Assert.Equal(10, s.GetComponent<Rigidbody2D>().velocity.y));
+        Frames(480);
+        Assert.Empty(GameObject.FindGameObjectsWithTag("cannon"));
+        Assert.True(Bricks.Length < 7);
+    }
+
+    [Fact]
+    public void SecondCannonPickUpStaysWhileCannonsAreMountedAndEachShotHitsOnce()
+    {
+        Play();
+        DropOnThePaddle(CannonPickUp());
+        DropOnThePaddle(CannonPickUp());
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("cannon").Length);
+        Assert.Single(Object.FindObjectsOfType<canonpower>());
+
+        GameObject shot = Object.Instantiate(Object.FindObjectsOfType<cannon>()[0].shot, new Vector3(0, 1, 0), Quaternion.identity);
+        GameObject upper = Object.Instantiate(Bricks[0].gameObject, new Vector3(0, 3.6f, 0), Quaternion.identity);
+        shot.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 10);
+        Frames(30);
+        Assert.True(shot == null);
+        Assert.Equal(1, Bricks.First(b => b.transform.position.x == 0 && b.transform.position.y == 3).hitnum);
+        Assert.Equal(0, upper.GetComponent<superbrick>().hitnum);
+    }
+
+    [Fact]
+    public void ShurikenPickUpThrowsTwoFansOfTwentyOneStars()
+    {
+        Play();
+        shorikenpower pickUp = PickUp<shorikenpower>(false);
+        pickUp.shorikenpref = Prefab("star", 0, true);
+        pickUp.shorikenpref.AddComponent<shoriken>();
+        DropOnThePaddle(pickUp);
+        shoriken[] fan = Object.FindObjectsOfType<shoriken>();
+        Assert.Equal(21, fan.Length);
+        Assert.Equal(Enumerable.Range(0, 21).Select(n => 12 - 1.2f * n), fan.Select(s => s.GetComponent<Rigidbody2D>().velocity.x), new Close());
+        Assert.Equal(0, Object.FindObjectsOfType<shorikenpower>()[0].col.color.a);
+        Frames(26);
+        Assert.Equal(42, Object.FindObjectsOfType<shoriken>().Length);
+        Frames(80);
+        Assert.Empty(Object.FindObjectsOfType<shorikenpower>());
+    }
+
+    [Fact]
+    public void ShieldStopsOneBall()
+    {
+        Play();
+        shildpower pickUp = PickUp<shildpower>();
+        pickUp.shiled = new GameObject("shield").AsPrefab();
+        pickUp.shiled.AddComponent<BoxCollider2D>().size = new Vector2(18, 0.3f);
+        pickUp.shiled.AddComponent<shild>();
+        DropOnThePaddle(pickUp);
+        shild shield = Object.FindObjectsOfType<shild>().Single();
+        Assert.Equal(-5.4f, shield.transform.position.y, 3);
+        Ball.transform.position = new Vector3(-6, -5, 0);
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -7);
+        Frames(10);
+        Assert.True(shield == null);
+    }
+
+    [Fact]
+    public void KunaiTakesThePaddleAndTheLevelIsLost()
+    {
+        Play();
+        kunai pickUp = PickUp<kunai>();
+        pickUp.playerdead = new GameObject("paddle remains").AsPrefab();
+        DropOnThePaddle(pickUp);
+        Assert.Null(Player);
+        Assert.NotNull(GameObject.Find("paddle remains(Clone)"));
+        Frames(55);
+        Assert.NotNull(GameObject.Find("lose"));
+    }
+
+    class Close : System.Collections.Generic.IEqualityComparer<float>
+    {
+        public bool Equals(float a, float b) { return System.Math.Abs(a - b) < 0.001f; }
+        public int GetHashCode(float f) { return 0; }
+    }
+}
