@@ -4,7 +4,8 @@
 //   hold X Y N   N frames with the pointer held at (X, Y)
 //   key NAME N   N frames with the key held (Escape, LeftArrow, RightArrow)
 //   wait N       N frames with no input
-//   show         the scene, its active objects, its texts and the stored prefs
+//   show         the scene, its active objects (with their Image's color), the ad banner,
+//                its texts and the stored prefs
 using System;
 using System.Globalization;
 using System.Linq;
@@ -80,7 +81,12 @@ public static class Program
         Console.WriteLine("in scene " + Application.loadedLevelName + ":");
         var active = Engine.Active().ToList();
         foreach (GameObject o in active)
-            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  object {0} [{1}] at {2:0.##} {3:0.##}", o.name, o.tag, o.transform.position.x, o.transform.position.y));
+        {
+            Image image = o.GetComponent<Image>();
+            string color = image == null ? "" : string.Format(CultureInfo.InvariantCulture, ", color {0} {1} {2} {3}", image.color.r, image.color.g, image.color.b, image.color.a);
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  object {0} [{1}] at {2:0.##} {3:0.##}{4}", o.name, o.tag, o.transform.position.x, o.transform.position.y, color));
+        }
+        Console.WriteLine("  banner " + (AdmobVNTIS.bannerShown ? "shown" : "hidden"));
         foreach (Text text in active.Select(o => o.GetComponent<Text>()).Where(t => t != null))
             Console.WriteLine("  text " + text.name + ": " + text.text);
         foreach (var pref in PlayerPrefs.stored)
