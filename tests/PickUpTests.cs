@@ -346,6 +346,22 @@ public class PickUpTests : GameTest
         Assert.Equal(42, Object.FindObjectsOfType<shoriken>().Length);
         Frames(80);
         Assert.Empty(Object.FindObjectsOfType<shorikenpower>());
+
+        // One star, one hit: the first of two stacked bricks takes it.
+        var column = new[] { 3f, 3.6f }.Select(y =>
+        {
+            var brick = new GameObject("brick") { tag = "brick" };
+            brick.transform.position = new Vector3(-6, y, 0);
+            brick.AddComponent<BoxCollider2D>().size = new Vector2(1.6f, 0.5f);
+            brick.AddComponent<SpriteRenderer>();
+            return brick.AddComponent<superbrick>();
+        }).ToArray();
+        column[0].sprit = new Sprite("stage");
+        GameObject star = Object.Instantiate(pickUp.shorikenpref, new Vector3(-6, 1, 0), Quaternion.identity);
+        star.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 10);
+        Frames(30);
+        Assert.True(star == null);
+        Assert.Equal(new[] { 1f, 0 }, column.Select(b => b.hitnum));
     }
 
     [Fact]
