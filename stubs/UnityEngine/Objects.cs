@@ -9,9 +9,11 @@ namespace UnityEngine
     public class Object
     {
         static int lastId;
-        internal readonly int id = ++lastId;
+        internal int id = NewId();
         internal bool destroyed;
         string objectName = "";
+
+        internal static int NewId() { return ++lastId; }
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
@@ -113,6 +115,7 @@ namespace UnityEngine
         internal Component CopyTo(GameObject owner)
         {
             Component copy = (Component)MemberwiseClone();
+            copy.id = NewId();
             copy.gameObject = owner;
             owner.components.Add(copy);
             return copy;
