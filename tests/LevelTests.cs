@@ -109,6 +109,28 @@ public class LevelTests : GameTest
         Assert.Equal(y + 1.4f, Ball.transform.position.y, 3);
     }
 
+    /// <summary>Runs frames until the ball turns up or down, and gives the height where it turned.</summary>
+    static float Turn()
+    {
+        float before = Ball.GetComponent<Rigidbody2D>().velocity.y;
+        for (int i = 0; i < 200 && Ball.GetComponent<Rigidbody2D>().velocity.y * before > 0; i++) Frames(1);
+        return Ball.transform.position.y;
+    }
+
+    [Fact]
+    public void LaunchedBallBouncesOffTheBricksTheTopWallAndThePaddle()
+    {
+        Load("1.1");
+        Launch();
+        Assert.InRange(Turn(), 2.5f, 2.7f);
+        Assert.InRange(Turn(), -4.5f, -4.3f);
+        Assert.InRange(Turn(), 2.5f, 2.7f);
+        Assert.InRange(Turn(), -4.5f, -4.3f);
+        Assert.Equal("1/7", Find<Text>("bricknum").text);
+        Assert.InRange(Turn(), 5, 5.2f);
+        Assert.InRange(Turn(), -4.5f, -4.3f);
+    }
+
     // The main ball once launched, or an extra ball of the given kind in its place.
     static GameObject PlayBall(string kind)
     {
@@ -138,13 +160,13 @@ public class LevelTests : GameTest
         GameObject ball = PlayBall(kind);
         Assert.Equal("ball", ball.tag);
         Rigidbody2D body = ball.GetComponent<Rigidbody2D>();
-        ball.transform.position = new Vector3(0, -5, 0);
+        ball.transform.position = new Vector3(-5, -2, 0);
         body.velocity = new Vector2(3, 6);
         Frames(1);
         Assert.Equal(3.03f, body.velocity.x, 3);
         Frames(10);
         Assert.InRange(body.velocity.sqrMagnitude, 48, 50.5f);
-        ball.transform.position = new Vector3(0, -5, 0);
+        ball.transform.position = new Vector3(-5, -2, 0);
         body.velocity = new Vector2(6, 6);
         Frames(25);
         Assert.InRange(body.velocity.sqrMagnitude, 47.5f, 50);
@@ -176,7 +198,7 @@ public class LevelTests : GameTest
     }
 
     [Fact]
-    public void ABallPassingABrickCountsAHitShowsTheStageDropsItsPowerUpOnceThenBreaks()
+    public void ABallLeavingABrickCountsAHitShowsTheStageDropsItsPowerUpOnceThenBreaks()
     {
         Build("1.1");
         GameObject drop = new GameObject("drop") { tag = "drop" }.AsPrefab();
@@ -189,6 +211,7 @@ public class LevelTests : GameTest
         Assert.Equal("brick cracked", brick.GetComponent<SpriteRenderer>().sprite.name);
         Assert.Single(GameObject.FindGameObjectsWithTag("drop"));
         Ball.transform.position = new Vector3(0, 2, 0);
+        Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
         Frames(15);
         Assert.True(brick == null);
         Assert.Single(GameObject.FindGameObjectsWithTag("drop"));

@@ -171,11 +171,12 @@ public class PickUpTests : GameTest
         Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
         Frames(5);
         Assert.NotNull(Ball.GetComponent<ballsmov>());
-        Assert.Equal(7, Ball.GetComponent<Rigidbody2D>().velocity.y, 1);
+        Assert.Equal(-7, Ball.GetComponent<Rigidbody2D>().velocity.y, 1);
         Assert.Single(Object.FindObjectsOfType<ex>());
         Frames(35);
-        // The plain ball, left inside the hit brick, leaves it for a second hit that breaks it.
-        Assert.Equal(new[] { -6f, -4, 4, 6 }, Bricks.Select(b => b.transform.position.x).OrderBy(x => x));
+        // The blast's hit cracks the middle brick, which has a second stage, and breaks its neighbours.
+        Assert.Equal(new[] { -6f, -4, 0, 4, 6 }, Bricks.Select(b => b.transform.position.x).OrderBy(x => x));
+        Assert.Equal(1, Bricks.First(b => b.transform.position.x == 0).hitnum);
     }
 
     [Fact]

@@ -161,7 +161,10 @@ public class PlayTests : GameTest
     {
         Load("1.1");
         Launch();
-        Frames(60);
+        Input.Hold(KeyCode.RightArrow, true);
+        Frames(20);
+        Input.Hold(KeyCode.RightArrow, false);
+        Frames(80);
         Assert.Null(GameObject.Find("lose"));
         Frames(20);
         AssertLost();

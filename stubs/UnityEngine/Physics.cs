@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's 2D physics parts that the scripts call: Rigidbody2D, the box and
-// circle colliders, Collision2D and Physics2D.Raycast. No solver: Engine.cs moves the bodies and
-// reports overlaps as contacts; nothing bounces. Shapes are axis-aligned and scaled by localScale.
+// circle colliders, Collision2D and Physics2D.Raycast. No solver: Engine.cs moves the bodies,
+// reports overlaps as contacts and turns a moving body back off a collider with no body, as a fully
+// bouncy material does. Shapes are axis-aligned and scaled by localScale.
 using System;
 using System.Linq;
 
@@ -33,6 +34,22 @@ namespace UnityEngine
             }
         }
         internal abstract bool Holds(Vector2 point);
+        internal abstract Vector2 half { get; }
+
+        /// <summary>The contact's unit normal, from the other collider toward this one.</summary>
+        internal Vector2 Normal(Collider2D other)
+        {
+            if (this is BoxCollider2D && other is CircleCollider2D) return other.Normal(this) * -1;
+            Vector2 d = center - other.center;
+            // A circle on a box: from the box's nearest point to the circle's centre.
+            Vector2 n = this is CircleCollider2D && other is BoxCollider2D
+                ? d - new Vector2(Math.Clamp(d.x, -other.half.x, other.half.x), Math.Clamp(d.y, -other.half.y, other.half.y))
+                : d;
+            if (this is CircleCollider2D && n.sqrMagnitude > 0) return n * (1 / (float)Math.Sqrt(n.sqrMagnitude));
+            // Two boxes, or a centre inside the box: the axis on which they overlap least.
+            float x = half.x + other.half.x - Math.Abs(d.x), y = half.y + other.half.y - Math.Abs(d.y);
+            return x < y ? new Vector2(d.x < 0 ? -1 : 1, 0) : new Vector2(0, d.y < 0 ? -1 : 1);
+        }
 
         internal bool Overlaps(Collider2D other)
         {
@@ -55,7 +72,7 @@ namespace UnityEngine
     {
         public Vector2 size = new Vector2(1, 1);
 
-        internal Vector2 half
+        internal override Vector2 half
         {
             get { return new Vector2(Math.Abs(size.x * transform.localScale.x) / 2, Math.Abs(size.y * transform.localScale.y) / 2); }
         }
@@ -74,6 +91,7 @@ namespace UnityEngine
         {
             get { return radius * Math.Max(Math.Abs(transform.localScale.x), Math.Abs(transform.localScale.y)); }
         }
+        internal override Vector2 half { get { return new Vector2(scaledRadius, scaledRadius); } }
         internal override bool Holds(Vector2 point) { return (point - center).sqrMagnitude <= scaledRadius * scaledRadius; }
     }
 
