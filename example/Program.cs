@@ -4,8 +4,8 @@
 //   hold X Y N   N frames with the pointer held at (X, Y)
 //   key NAME N   N frames with the key held (Escape, LeftArrow, RightArrow)
 //   wait N       N frames with no input
-//   show         the scene, its active objects (with their Image's color), the ad banner,
-//                its texts and the stored prefs
+//   show         the scene, its active objects (with their Image's color, their sprite and
+//                whether it is hidden), the ad banner, its texts and the stored prefs
 using System;
 using System.Globalization;
 using System.Linq;
@@ -84,6 +84,9 @@ public static class Program
         {
             Image image = o.GetComponent<Image>();
             string color = image == null ? "" : string.Format(CultureInfo.InvariantCulture, ", color {0} {1} {2} {3}", image.color.r, image.color.g, image.color.b, image.color.a);
+            SpriteRenderer look = o.GetComponent<SpriteRenderer>();
+            if (look != null && look.sprite != null) color += ", sprite " + look.sprite.name;
+            if (look != null && look.color.a == 0) color += ", hidden";
             Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  object {0} [{1}] at {2:0.##} {3:0.##}{4}", o.name, o.tag, o.transform.position.x, o.transform.position.y, color));
         }
         Console.WriteLine("  banner " + (AdmobVNTIS.bannerShown ? "shown" : "hidden"));

@@ -28,8 +28,8 @@ public static class Scenes
             for (int w = 1; w <= 21; w++)
                 for (int l = 1; l <= 15; l++)
                 {
-                    int world = w;
-                    SceneManager.AddScene(w + "." + l + t, () => Level(world, t));
+                    int world = w, level = l;
+                    SceneManager.AddScene(w + "." + l + t, () => Level(world, level, t));
                 }
     }
 
@@ -106,9 +106,10 @@ public static class Scenes
         Counters(true);
     }
 
-    // Every level "W.L" and "W.Lt": one plain layout. Worlds 1 to 7 use inputingame, 8 to 21
-    // inputingame2; no script routes a level of worlds 15 to 21 back to its grid.
-    static void Level(int w, string t)
+    // Every level "W.L" and "W.Lt": one plain layout, with the moving bricks in "W.2" and the switch
+    // bricks in "W.3". Worlds 1 to 7 use inputingame, 8 to 21 inputingame2; no script routes a
+    // level of worlds 15 to 21 back to its grid.
+    static void Level(int w, int l, string t)
     {
         GameObject cam = Make("Main Camera", 0, 0, "MainCamera");
         cam.AddComponent<Camera>();
@@ -167,14 +168,165 @@ public static class Scenes
         }
         for (int x = -6; x <= 6; x += 2)
         {
-            GameObject brick = Make("brick", x, 3, "brick");
-            brick.AddComponent<BoxCollider2D>().size = new Vector2(1.6f, 0.5f);
-            brick.AddComponent<SpriteRenderer>();
-            superbrick stages = brick.AddComponent<superbrick>();
+            superbrick stages = Brick("brick", x, 3);
             if (x == 0) stages.sprit = new Sprite("brick cracked");
         }
+        pweracier steel = Brick("steel", -8, 3, "acier").AddComponent<pweracier>();
+        GameObject[] pickUps = PickUps(cold.couldballpref);
+        randompower handout = Make("randompower", 0, 0).AddComponent<randompower>();
+        handout.numpower = 110;
+        for (int k = 0; k < pickUps.Length; k++)
+        {
+            Wire(handout, "power" + (k + 2), pickUps[k]);
+            if (k < 10) Wire(steel, "power" + (k + 1), pickUps[k]);
+        }
+        if (l == 2) MovingBricks();
+        if (l == 3) SwitchBricks();
         Label("bricknum", 0, 5).gameObject.AddComponent<bricknum>();
         Counters(false);
+    }
+
+    // A brick of the row's size; tagged "brick", it carries the superbrick that its scripts expect.
+    static superbrick Brick(string name, float x, float y) { return Brick(name, x, y, "brick").AddComponent<superbrick>(); }
+
+    static GameObject Brick(string name, float x, float y, string tag)
+    {
+        GameObject brick = Make(name, x, y, tag);
+        brick.AddComponent<BoxCollider2D>().size = new Vector2(1.6f, 0.5f);
+        brick.AddComponent<SpriteRenderer>();
+        return brick;
+    }
+
+    // "W.2" and "W.2t": a stepping, a drifting, a gliding and a turning brick below the row.
+    static void MovingBricks()
+    {
+        fallingbricks fall = Brick("falling brick", -6, 0).gameObject.AddComponent<fallingbricks>();
+        fall.timetofally = 1;
+        fall.movey = -0.5f;
+        fall.maxy = 1;
+        fall.miny = -1.2f;
+        fall.timetofallx = 0.5f;
+        fall.movex = 0.3f;
+        fall.minx = -7;
+        fall.maxx = -5.5f;
+        Brick("drifting brick", 6, 1).gameObject.AddComponent<fallingrandom>();
+        monigbrick moving = Brick("moving brick", 0, 1).gameObject.AddComponent<monigbrick>();
+        moving.satrtx = moving.satrty = moving.endx = moving.endy = true;
+        moving.start = new Vector3(-2, 1, 0);
+        moving.end = new Vector3(2, 2, 0);
+        moving.timetolerp = 5;
+        moving.timetostart = 1;
+        rotatingbrick turning = Brick("turning brick", 4, -1).gameObject.AddComponent<rotatingbrick>();
+        turning.therrotpoint = true;
+        turning.rotpoint = new Vector3(3, -1, 0);
+        turning.rot = new Vector3(0, 0, 1);
+        turning.vitese = 2;
+    }
+
+    // "W.3" and "W.3t": a switch that slides a brick, two switches that open a door, a switch that
+    // shows a hidden group of bricks, and a last brick whose second part appears when it goes.
+    static void SwitchBricks()
+    {
+        onoff slider = Switch(-6, 0);
+        slider.satrtx = slider.satrty = slider.endx = slider.endy = true;
+        slider.start = new Vector3(-7, 1.5f, 0);
+        slider.end = new Vector3(-3, 1.5f, 0);
+        slider.timetolerp = 10;
+        slider.movhim = Brick("sliding brick", -3, 1.5f).transform;
+
+        GameObject door = Brick("door", 4, 1.5f, "Untagged");
+        door.GetComponent<BoxCollider2D>().size = new Vector2(4, 0.5f);
+        door.AddComponent<deson>().onoroff = new[] { Switch(2, -1).gameObject, Switch(6, -1).gameObject };
+
+        GameObject group = Make("group", 0, 0);
+        foreach (float x in new[] { -1f, 1f }) Brick("hidden brick", x, 1.5f).transform.parent = group.transform;
+        brickshowhide toggle = Brick("toggle", 0, -1, "Untagged").AddComponent<brickshowhide>();
+        toggle.spriton = new Sprite("toggle on");
+        toggle.spritoff = new Sprite("toggle off");
+        toggle.bricktosh = group;
+        toggle.isshgame = new[] { toggle.gameObject };
+
+        GameObject partOne = Make("part one", 0, 0), partTwo = Make("part two", 0, 0);
+        superbrick last = Brick("last brick", 8, 3);
+        last.transform.parent = partOne.transform;
+        for (int x = -4; x <= 4; x += 2) Brick("brick", x, 4).transform.parent = partTwo.transform;
+        parte2 parts = last.gameObject.AddComponent<parte2>();
+        parts.creats = new[] { partTwo };
+        parts.destroys = new[] { partOne };
+    }
+
+    static onoff Switch(float x, float y)
+    {
+        onoff button = Brick("switch", x, y, "Untagged").AddComponent<onoff>();
+        button.spriton = new Sprite("switch on");
+        button.spritoff = new Sprite("switch off");
+        return button;
+    }
+
+    // The pick-ups that bricks drop, in randompower's order, each with the prefabs its scripts spawn.
+    static GameObject[] PickUps(GameObject freezeBall)
+    {
+        GameObject plainBall = Prefab("plain ball", 0, false, true, "ball");
+        plainBall.AddComponent<ballsmov>();
+        fireball fire = PickUp<fireball>();
+        fire.fireballpref = Prefab("fire ball", 0, true, true, "ball");
+        fire.fireballpref.AddComponent<fireballmov>().ballpref = plainBall;
+        exball exploding = PickUp<exball>();
+        exploding.exballpref = Prefab("exploding ball", 0, false, true, "ball");
+        exballmov explosive = exploding.exballpref.AddComponent<exballmov>();
+        explosive.ballpref = plainBall;
+        explosive.expref = Make("explosion", 0, 0).AsPrefab();
+        explosive.expref.AddComponent<Rigidbody2D>().isKinematic = true;
+        explosive.expref.AddComponent<CircleCollider2D>().isTrigger = true;
+        explosive.expref.AddComponent<ex>();
+        couldball freeze = PickUp<couldball>();
+        freeze.couldballpref = freezeBall;
+        pinballpower pins = PickUp<pinballpower>();
+        pins.pinballpref = Prefab("pinball", 1, false);
+        pins.pinballpref.AddComponent<CircleCollider2D>().isTrigger = true;
+        pins.pinballpref.AddComponent<pinball>();
+        canonpower cannons = PickUp<canonpower>();
+        cannons.cannonpref = Make("cannon", 0, 0, "cannon").AsPrefab();
+        cannon gun = cannons.cannonpref.AddComponent<cannon>();
+        gun.shot = Prefab("shot", 0, true, false);
+        gun.shot.AddComponent<shotmov>();
+        shorikenpower stars = PickUp<shorikenpower>(false);
+        stars.shorikenpref = Prefab("star", 0, true);
+        stars.shorikenpref.AddComponent<shoriken>();
+        shildpower shield = PickUp<shildpower>();
+        shield.shiled = Make("shield", 0, 0).AsPrefab();
+        shield.shiled.AddComponent<BoxCollider2D>().size = new Vector2(18, 0.3f);
+        shield.shiled.AddComponent<shild>();
+        kunai blade = PickUp<kunai>();
+        blade.playerdead = Make("paddle remains", 0, 0).AsPrefab();
+        return new[]
+        {
+            PickUp<biger>().gameObject, PickUp<smal>().gameObject, PickUp<speedup>().gameObject,
+            PickUp<speeddown>().gameObject, PickUp<speed2>().gameObject, PickUp<invers>().gameObject,
+            fire.gameObject, exploding.gameObject, freeze.gameObject, pins.gameObject,
+            PickUp<dead>().gameObject, PickUp<invisiblpower>().gameObject, cannons.gameObject,
+            stars.gameObject, shield.gameObject, blade.gameObject,
+        };
+    }
+
+    /// <summary>A falling pick-up; one that times its own end keeps no pwedtimedestroy.</summary>
+    static T PickUp<T>(bool removedBelow = true) where T : Component, new()
+    {
+        GameObject o = Prefab(typeof(T).Name, 1, true, false);
+        if (removedBelow) o.AddComponent<pwedtimedestroy>();
+        return o.AddComponent<T>();
+    }
+
+    static GameObject Prefab(string name, float gravity, bool trigger, bool circle = true, string tag = "Untagged")
+    {
+        GameObject o = Make(name, 0, 0, tag);
+        o.AddComponent<Rigidbody2D>().gravityScale = gravity;
+        Collider2D shape = circle ? o.AddComponent<CircleCollider2D>() : (Collider2D)o.AddComponent<BoxCollider2D>();
+        if (!circle) ((BoxCollider2D)shape).size = new Vector2(0.6f, 0.3f);
+        shape.isTrigger = trigger;
+        o.AddComponent<SpriteRenderer>();
+        o.AddComponent<Animation>();
+        return o.AsPrefab();
     }
 
     static GameObject Ball()

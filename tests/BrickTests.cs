@@ -1,26 +1,20 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Moving and switch bricks, each in the small scene that a level would hold it in.
+// Moving and switch bricks, as the start's levels "W.2" and "W.3" hold them.
 public class BrickTests : GameTest
 {
-    readonly GameObject ball;
+    GameObject ball;
 
-    public BrickTests()
+    /// <summary>Builds the level, not yet awake, with a loose ball out of the field that the test moves.</summary>
+    void Level(string level)
     {
-        ball = new GameObject("ball") { tag = "ball" };
+        Build(level);
+        ball = new GameObject("loose ball") { tag = "ball" };
         ball.AddComponent<Rigidbody2D>().gravityScale = 0;
         ball.AddComponent<CircleCollider2D>().radius = 0.25f;
         ball.transform.position = new Vector3(0, 20, 0);
-    }
-
-    static GameObject Brick(string name, float x, float y)
-    {
-        var brick = new GameObject(name) { tag = "brick" };
-        brick.transform.position = new Vector3(x, y, 0);
-        brick.AddComponent<BoxCollider2D>();
-        brick.AddComponent<SpriteRenderer>();
-        return brick;
     }
 
     /// <summary>The ball passes through the object and leaves it.</summary>
@@ -33,51 +27,55 @@ public class BrickTests : GameTest
     }
 
     [Fact]
+    public void SecondLevelsMoveTheirBricksAndThirdLevelsSwitchAsTheBallMeetsThem()
+    {
+        Load("3.2t");
+        GameObject[] moving = new[] { "falling brick", "drifting brick", "moving brick", "turning brick" }.Select(GameObject.Find).ToArray();
+        Vector3[] at = moving.Select(o => o.transform.position).ToArray();
+        Frames(60);
+        Assert.All(moving.Zip(at), p => Assert.NotEqual(p.Second, p.First.transform.position));
+        Load("3.3t");
+        Launch();
+        Frames(30);
+        Assert.True(Find<brickshowhide>("toggle").issh);
+        Assert.True(Find<BoxCollider2D>("hidden brick").enabled);
+    }
+
+    [Fact]
     public void FallingBrickStepsAtItsIntervalsUntilItLeavesItsBounds()
     {
-        fallingbricks fall = Brick("brick", 0, 0).AddComponent<fallingbricks>();
-        fall.timetofally = 1;
-        fall.movey = -0.5f;
-        fall.maxy = 1;
-        fall.miny = -1.2f;
-        fall.timetofallx = 0.5f;
-        fall.movex = 0.3f;
-        fall.minx = -1;
-        fall.maxx = 0.5f;
+        Level("1.2");
+        fallingbricks fall = Find<fallingbricks>("falling brick");
         Frames(24);
-        Assert.Equal(0, fall.transform.position.x);
+        Assert.Equal(-6, fall.transform.position.x);
         Frames(2);
-        Assert.Equal(0.3f, fall.transform.position.x, 3);
+        Assert.Equal(-5.7f, fall.transform.position.x, 3);
         Assert.Equal(0, fall.transform.position.y);
         Frames(26);
         Assert.Equal(-0.5f, fall.transform.position.y, 3);
         Frames(300);
-        Assert.Equal(0.6f, fall.transform.position.x, 3);
+        Assert.Equal(-5.4f, fall.transform.position.x, 3);
         Assert.Equal(-1.5f, fall.transform.position.y, 3);
     }
 
     [Fact]
     public void FallingRandomDriftsDownOneStepASecond()
     {
-        GameObject brick = Brick("brick", 0, 0);
-        brick.AddComponent<fallingrandom>();
+        Level("1.2");
+        GameObject brick = GameObject.Find("drifting brick");
         Frames(52);
-        float step = brick.transform.position.y;
+        float step = brick.transform.position.y - 1;
         Assert.InRange(step, -0.2f, -0.1f);
         Frames(250);
         // Each step waits for the first frame past its second: 1.02 s apart.
-        Assert.Equal(5 * step, brick.transform.position.y, 3);
+        Assert.Equal(1 + 5 * step, brick.transform.position.y, 3);
     }
 
     [Fact]
     public void MovingBrickEasesToItsEndThenBackToItsStart()
     {
-        monigbrick moving = Brick("brick", 0, 1).AddComponent<monigbrick>();
-        moving.satrtx = moving.satrty = moving.endx = moving.endy = true;
-        moving.start = new Vector3(-2, 1, 0);
-        moving.end = new Vector3(2, 2, 0);
-        moving.timetolerp = 5;
-        moving.timetostart = 1;
+        Level("1.2");
+        monigbrick moving = Find<monigbrick>("moving brick");
         Frames(48);
         Assert.InRange(moving.transform.position.x, 1.9f, 2);
         Assert.InRange(moving.transform.position.y, 1.9f, 2);
@@ -90,10 +88,10 @@ public class BrickTests : GameTest
     [Fact]
     public void MovingBrickFollowsOnlyItsChosenAxes()
     {
-        monigbrick moving = Brick("brick", 0, 1).AddComponent<monigbrick>();
-        moving.endx = true;
+        Level("1.2");
+        monigbrick moving = Find<monigbrick>("moving brick");
+        moving.satrtx = moving.satrty = moving.endy = false;
         moving.end = new Vector3(2, 4, 0);
-        moving.timetolerp = 5;
         moving.timetostart = 5;
         Frames(60);
         Assert.InRange(moving.transform.position.x, 1.9f, 2);
@@ -103,43 +101,35 @@ public class BrickTests : GameTest
     [Fact]
     public void RotatingBrickTurnsAboutItsPointOrObject()
     {
-        rotatingbrick turning = Brick("brick", 1, 0).AddComponent<rotatingbrick>();
-        turning.therrotpoint = true;
-        turning.rot = new Vector3(0, 0, 1);
-        turning.vitese = 2;
+        Level("1.2");
+        rotatingbrick turning = Find<rotatingbrick>("turning brick");
         Frames(45);
-        Assert.Equal(0, turning.transform.position.x, 3);
-        Assert.Equal(1, turning.transform.position.y, 3);
+        Assert.Equal(3, turning.transform.position.x, 3);
+        Assert.Equal(0, turning.transform.position.y, 3);
         turning.therrotpoint = false;
         turning.therrotob = true;
         turning.rotob = new GameObject("pivot").transform;
-        turning.rotob.position = new Vector3(0, 2, 0);
+        turning.rotob.position = new Vector3(3, 1, 0);
         Frames(90);
-        Assert.Equal(0, turning.transform.position.x, 3);
-        Assert.Equal(3, turning.transform.position.y, 3);
+        Assert.Equal(3, turning.transform.position.x, 3);
+        Assert.Equal(2, turning.transform.position.y, 3);
     }
 
     [Fact]
     public void SwitchFlipsOnEachBallExitAndMovesItsTarget()
     {
-        onoff button = Brick("switch", 0, 0).AddComponent<onoff>();
-        button.spriton = new Sprite("on");
-        button.spritoff = new Sprite("off");
-        button.satrtx = button.endx = true;
-        button.start = new Vector3(-3, 0, 0);
-        button.end = new Vector3(3, 0, 0);
-        button.timetolerp = 10;
-        button.movhim = new GameObject("door").transform;
-        button.movhim.position = new Vector3(0, 2, 0);
+        Level("1.3");
+        onoff button = GameObject.FindObjectsOfType<onoff>().Single(s => s.movhim != null);
         Frames(40);
-        Assert.Equal("off", button.GetComponent<SpriteRenderer>().sprite.name);
-        Assert.Equal(3, button.movhim.position.x, 2);
+        Assert.Equal("switch off", button.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal(-3, button.movhim.position.x, 2);
         Pass(button.gameObject);
         Assert.True(button.onoroff);
-        Assert.Equal("on", button.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("switch on", button.GetComponent<SpriteRenderer>().sprite.name);
         Frames(40);
-        Assert.Equal(-3, button.movhim.position.x, 2);
-        Assert.Equal(0, button.transform.position.x);
+        Assert.Equal(-7, button.movhim.position.x, 2);
+        Assert.Equal(1.5f, button.movhim.position.y, 2);
+        Assert.Equal(-6, button.transform.position.x);
         Pass(button.gameObject);
         Assert.False(button.onoroff);
     }
@@ -147,18 +137,18 @@ public class BrickTests : GameTest
     [Fact]
     public void SwitchWithoutATargetMovesAndTurnsItselfWhenOn()
     {
-        onoff button = Brick("switch", 1, 0).AddComponent<onoff>();
+        Level("1.3");
+        onoff button = Find<deson>("door").onoroff[0].GetComponent<onoff>();
         button.endx = button.satrtx = true;
-        button.start = new Vector3(1, 0, 0);
-        button.end = new Vector3(1, 0, 0);
+        button.start = button.end = button.transform.position;
         button.therrotpoint = true;
         button.rot = new Vector3(0, 0, 1);
         button.vitese = 2;
         Frames(45);
-        Assert.Equal(1, button.transform.position.x, 3);
+        Assert.Equal(2, button.transform.position.x, 3);
         button.onoroff = true;
         Frames(1);
-        Assert.NotEqual(0, button.transform.position.y);
+        Assert.NotEqual(-1, button.transform.position.y);
     }
 
     [Theory]
@@ -168,51 +158,37 @@ public class BrickTests : GameTest
     [InlineData(5)]
     public void SwitchDoorGoesOnceEveryListedSwitchIsOn(int count)
     {
-        var switches = new GameObject[count];
-        for (int n = 0; n < count; n++)
-            switches[n] = Brick("switch", 2 * n, 0).AddComponent<onoff>().gameObject;
-        GameObject door = Brick("door", 0, 3);
-        door.AddComponent<deson>().onoroff = switches;
+        Level("1.3");
+        deson door = Find<deson>("door");
+        door.onoroff = door.onoroff.Concat(Enumerable.Range(0, 3).Select(n =>
+        {
+            var extra = new GameObject("switch");
+            extra.AddComponent<SpriteRenderer>();
+            return extra.AddComponent<onoff>().gameObject;
+        })).Take(count).ToArray();
         Frames(2);
         for (int n = count - 1; n > 0; n--)
-            switches[n].GetComponent<onoff>().onoroff = true;
+            door.onoroff[n].GetComponent<onoff>().onoroff = true;
         Frames(2);
         Assert.True(door != null);
-        switches[0].GetComponent<onoff>().onoroff = true;
+        door.onoroff[0].GetComponent<onoff>().onoroff = true;
         Frames(1);
         Assert.True(door == null);
-    }
-
-    // The lose panel is found while active, then hidden before play as lose's Start does; the
-    // switches, forced on while it showed, start off.
-    static brickshowhide Toggle(float x, GameObject group)
-    {
-        brickshowhide toggle = Brick("toggle", x, 0).AddComponent<brickshowhide>();
-        toggle.spriton = new Sprite("on");
-        toggle.spritoff = new Sprite("off");
-        toggle.bricktosh = group;
-        return toggle;
     }
 
     [Fact]
     public void ShowHideSwitchShowsItsGroupWhileOn()
     {
-        var lose = new GameObject("lose");
-        var group = new GameObject("group");
-        GameObject hidden = Brick("brick", 0, 3);
-        hidden.transform.parent = group.transform;
-        brickshowhide toggle = Toggle(0, group);
-        toggle.isshgame = new[] { toggle.gameObject };
-        Frames(1);
-        lose.SetActive(false);
-        toggle.issh = false;
-        Frames(1);
+        Level("1.3");
+        brickshowhide toggle = Find<brickshowhide>("toggle");
+        GameObject hidden = GameObject.Find("hidden brick");
+        Frames(2);
         Assert.Equal(0, hidden.GetComponent<SpriteRenderer>().color.a);
         Assert.False(hidden.GetComponent<BoxCollider2D>().enabled);
         Pass(toggle.gameObject);
         Assert.Equal(1, hidden.GetComponent<SpriteRenderer>().color.a);
         Assert.True(hidden.GetComponent<BoxCollider2D>().enabled);
-        Assert.Equal("on", toggle.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("toggle on", toggle.GetComponent<SpriteRenderer>().sprite.name);
         Pass(toggle.gameObject);
         Assert.False(hidden.GetComponent<BoxCollider2D>().enabled);
     }
@@ -220,15 +196,13 @@ public class BrickTests : GameTest
     [Fact]
     public void TwoShowHideSwitchesShowTheGroupOnlyWhenBothAreOnAndLosingTurnsAllOn()
     {
-        var lose = new GameObject("lose");
-        var group = new GameObject("group");
-        GameObject hidden = Brick("brick", 0, 3);
-        hidden.transform.parent = group.transform;
-        brickshowhide first = Toggle(0, group), second = Toggle(4, group);
+        Level("1.3");
+        GameObject lose = GameObject.Find("lose");
+        brickshowhide first = Find<brickshowhide>("toggle");
+        brickshowhide second = Object.Instantiate(first.gameObject, new Vector3(-3, -1, 0), Quaternion.identity).GetComponent<brickshowhide>();
         first.isshgame = second.isshgame = new[] { first.gameObject, second.gameObject };
-        Frames(1);
-        lose.SetActive(false);
-        first.issh = second.issh = false;
+        GameObject hidden = GameObject.Find("hidden brick");
+        Frames(2);
         Pass(first.gameObject);
         Assert.True(first.issh);
         Assert.False(hidden.GetComponent<BoxCollider2D>().enabled);
@@ -245,21 +219,17 @@ public class BrickTests : GameTest
     [Fact]
     public void SecondPartShowsWhenTheBallLeavesTheLastBrick()
     {
-        GameObject last = Brick("brick", 0, 0);
-        parte2 parts = last.AddComponent<parte2>();
-        var next = new GameObject("part two");
-        GameObject other = Brick("brick", 3, 0);
-        GameObject frame = new GameObject("part one");
-        parts.creats = new[] { next };
-        parts.destroys = new[] { frame };
-        Frames(1);
+        Level("1.3");
+        GameObject last = GameObject.Find("last brick"), partOne = GameObject.Find("part one");
+        last.GetComponent<superbrick>().sprit = new Sprite("last brick cracked");
+        Frames(2);
         Assert.Null(GameObject.Find("part two"));
         Pass(last);
         Assert.Null(GameObject.Find("part two"));
-        Object.Destroy(other);
+        foreach (GameObject brick in GameObject.FindGameObjectsWithTag("brick").Where(b => b != last)) Object.Destroy(brick);
         Frames(1);
         Pass(last);
         Assert.NotNull(GameObject.Find("part two"));
-        Assert.True(frame == null);
+        Assert.True(partOne == null && last == null);
     }
 }

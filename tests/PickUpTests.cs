@@ -2,38 +2,19 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Pick-ups falling onto the paddle in the start's level, with the prefabs a scene's assets hold.
+// Pick-ups falling onto the paddle in the start's level, taken from the prefabs its randompower holds.
 public class PickUpTests : GameTest
 {
     static GameObject Player { get { return GameObject.FindGameObjectWithTag("Player"); } }
     static GameObject Ball { get { return GameObject.FindGameObjectWithTag("ball"); } }
     static superbrick[] Bricks { get { return Object.FindObjectsOfType<superbrick>(); } }
 
-    static GameObject Prefab(string name, float gravity, bool trigger, bool circle = true, string tag = "Untagged")
+    /// <summary>The level's pick-up of that kind, one of the prefabs its randompower hands out.</summary>
+    static T PickUp<T>()
     {
-        var o = new GameObject(name) { tag = tag };
-        o.AddComponent<Rigidbody2D>().gravityScale = gravity;
-        Collider2D shape = circle ? o.AddComponent<CircleCollider2D>() : (Collider2D)o.AddComponent<BoxCollider2D>();
-        if (!circle) ((BoxCollider2D)shape).size = new Vector2(0.6f, 0.3f);
-        shape.isTrigger = trigger;
-        o.AddComponent<SpriteRenderer>();
-        o.AddComponent<Animation>();
-        return o.AsPrefab();
-    }
-
-    /// <summary>A falling pick-up; those that time their own end keep no pwedtimedestroy.</summary>
-    static T PickUp<T>(bool removedBelow = true) where T : Component, new()
-    {
-        GameObject o = Prefab(typeof(T).Name, 1, true, false);
-        if (removedBelow) o.AddComponent<pwedtimedestroy>();
-        return o.AddComponent<T>();
-    }
-
-    static GameObject PlainBall()
-    {
-        GameObject ball = Prefab("plain ball", 0, false, true, "ball");
-        ball.AddComponent<ballsmov>();
-        return ball;
+        randompower handout = Object.FindObjectsOfType<randompower>().Single();
+        return Enumerable.Range(2, 18).Select(k => (GameObject)typeof(randompower).GetField("power" + k).GetValue(handout))
+            .Single(p => p != null && p.GetComponent<T>() != null).GetComponent<T>();
     }
 
     /// <summary>The level with its ball launched and then held still, out of the way, at the point.</summary>
@@ -112,20 +93,12 @@ public class PickUpTests : GameTest
         Assert.Equal(1, Player.transform.localScale.x);
     }
 
-    fireball FirePickUp()
-    {
-        fireball pickUp = PickUp<fireball>();
-        pickUp.fireballpref = Prefab("fire ball", 0, true, true, "ball");
-        pickUp.fireballpref.AddComponent<fireballmov>().ballpref = PlainBall();
-        return pickUp;
-    }
-
     [Fact]
     public void BallPickUpDroppedByABrickTurnsTheBallToFire()
     {
         Play(-6, -2);
         Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
-        DropFromABrick(FirePickUp());
+        DropFromABrick(PickUp<fireball>());
         Assert.NotNull(Ball.GetComponent<fireballmov>());
         Assert.Equal(-5, Ball.transform.position.z);
         Assert.Empty(Object.FindObjectsOfType<ballmov>());
@@ -135,7 +108,7 @@ public class PickUpTests : GameTest
     public void FireBallPassesThroughBricksCountingHitsThenTurnsPlainAfterTenSeconds()
     {
         Play(0, -4);
-        DropOnThePaddle(FirePickUp());
+        DropOnThePaddle(PickUp<fireball>());
         GameObject fire = Ball;
         fire.transform.position = new Vector3(-4, 2, 0);
         fire.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
@@ -156,16 +129,7 @@ public class PickUpTests : GameTest
     public void ExplodingBallBlastsTheBricksNearTheOneItHits()
     {
         Play(0, -4);
-        exball pickUp = PickUp<exball>();
-        GameObject exploding = Prefab("exploding ball", 0, false, true, "ball");
-        exballmov explosive = exploding.AddComponent<exballmov>();
-        explosive.ballpref = PlainBall();
-        explosive.expref = new GameObject("explosion").AsPrefab();
-        explosive.expref.AddComponent<Rigidbody2D>().isKinematic = true;
-        explosive.expref.AddComponent<CircleCollider2D>().isTrigger = true;
-        explosive.expref.AddComponent<ex>();
-        pickUp.exballpref = exploding;
-        DropOnThePaddle(pickUp);
+        DropOnThePaddle(PickUp<exball>());
         Assert.NotNull(Ball.GetComponent<exballmov>());
         Ball.transform.position = new Vector3(0, 2, 0);
         Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
@@ -184,10 +148,7 @@ public class PickUpTests : GameTest
     {
         Play(-6, -5);
         Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
-        couldball pickUp = PickUp<couldball>();
-        pickUp.couldballpref = Prefab("freeze ball", 0, true);
-        pickUp.couldballpref.AddComponent<couldballmov>();
-        DropOnThePaddle(pickUp);
+        DropOnThePaddle(PickUp<couldball>());
         couldballmov[] balls = Object.FindObjectsOfType<couldballmov>();
         Assert.Equal(new[] { new Vector2(0, 10.5f), new Vector2(5, 7), new Vector2(-5, 7) },
             balls.Select(b => b.GetComponent<Rigidbody2D>().velocity));
@@ -196,20 +157,11 @@ public class PickUpTests : GameTest
         Assert.Empty(Object.FindObjectsOfType<couldballmov>());
     }
 
-    pinballpower PinPickUp()
-    {
-        pinballpower pickUp = PickUp<pinballpower>();
-        pickUp.pinballpref = Prefab("pinball", 1, false);
-        pickUp.pinballpref.AddComponent<CircleCollider2D>().isTrigger = true;
-        pickUp.pinballpref.AddComponent<pinball>();
-        return pickUp;
-    }
-
     [Fact]
     public void PinballsDropFromTheTopAndGoOnThePaddle()
     {
         Play();
-        DropOnThePaddle(PinPickUp());
+        DropOnThePaddle(PickUp<pinballpower>());
         pinball[] pins = Object.FindObjectsOfType<pinball>();
         Assert.Equal(new[] { -5f, 0, 5 }, pins.Select(p => p.transform.position.x).OrderBy(x => x));
         Assert.All(pins, p => Assert.InRange(p.GetComponent<Rigidbody2D>().velocity.x, -5, 4));
@@ -223,7 +175,7 @@ public class PickUpTests : GameTest
     public void PinballHitsBricksAndGoesAfterTenContacts()
     {
         Play();
-        DropOnThePaddle(PinPickUp());
+        DropOnThePaddle(PickUp<pinballpower>());
         pinball pin = Object.FindObjectsOfType<pinball>()[0];
         Rigidbody2D body = pin.GetComponent<Rigidbody2D>();
         foreach (float x in new[] { 2f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f, 9.5f })
@@ -249,9 +201,9 @@ public class PickUpTests : GameTest
     public void BallAndWeaponPickUpsWaitForTheLaunch(string kind)
     {
         Load("1.1");
-        Component pickUp = kind == "fireball" ? FirePickUp() : kind == "couldball" ? PickUp<couldball>()
-            : kind == "pinballpower" ? PinPickUp() : kind == "dead" ? PickUp<dead>()
-            : kind == "canonpower" ? PickUp<canonpower>() : (Component)PickUp<shorikenpower>(false);
+        Component pickUp = kind == "fireball" ? PickUp<fireball>() : kind == "couldball" ? PickUp<couldball>()
+            : kind == "pinballpower" ? PickUp<pinballpower>() : kind == "dead" ? PickUp<dead>()
+            : kind == "canonpower" ? PickUp<canonpower>() : (Component)PickUp<shorikenpower>();
         DropOnThePaddle(pickUp);
         Assert.NotNull(Ball.GetComponent<ballmov>());
         Assert.Single(Object.FindObjectsOfType<Transform>(), t => t.name == kind + "(Clone)");
@@ -282,21 +234,11 @@ public class PickUpTests : GameTest
         Assert.False(clip.isPlaying);
     }
 
-    canonpower CannonPickUp()
-    {
-        canonpower pickUp = PickUp<canonpower>();
-        pickUp.cannonpref = new GameObject("cannon") { tag = "cannon" }.AsPrefab();
-        cannon gun = pickUp.cannonpref.AddComponent<cannon>();
-        gun.shot = Prefab("shot", 0, true, false);
-        gun.shot.AddComponent<shotmov>();
-        return pickUp;
-    }
-
     [Fact]
     public void WeaponPickUpDroppedByABrickMountsCannonsThatFireForTenSeconds()
     {
         Play();
-        DropFromABrick(CannonPickUp());
+        DropFromABrick(PickUp<canonpower>());
         GameObject[] cannons = GameObject.FindGameObjectsWithTag("cannon");
         Assert.Equal(new[] { 1.33f, -1.3f }, cannons.Select(c => c.transform.position.x));
         Assert.All(cannons, c => Assert.Equal(-4.52f, c.transform.position.y, 3));
@@ -317,8 +259,8 @@ public class PickUpTests : GameTest
     public void SecondCannonPickUpStaysWhileCannonsAreMountedAndEachShotHitsOnce()
     {
         Play();
-        DropOnThePaddle(CannonPickUp());
-        DropOnThePaddle(CannonPickUp());
+        DropOnThePaddle(PickUp<canonpower>());
+        DropOnThePaddle(PickUp<canonpower>());
         Assert.Equal(2, GameObject.FindGameObjectsWithTag("cannon").Length);
         Assert.Single(Object.FindObjectsOfType<canonpower>());
 
@@ -335,9 +277,7 @@ public class PickUpTests : GameTest
     public void ShurikenPickUpThrowsTwoFansOfTwentyOneStars()
     {
         Play();
-        shorikenpower pickUp = PickUp<shorikenpower>(false);
-        pickUp.shorikenpref = Prefab("star", 0, true);
-        pickUp.shorikenpref.AddComponent<shoriken>();
+        shorikenpower pickUp = PickUp<shorikenpower>();
         DropOnThePaddle(pickUp);
         shoriken[] fan = Object.FindObjectsOfType<shoriken>();
         Assert.Equal(21, fan.Length);
@@ -369,11 +309,7 @@ public class PickUpTests : GameTest
     public void ShieldStopsOneBall()
     {
         Play();
-        shildpower pickUp = PickUp<shildpower>();
-        pickUp.shiled = new GameObject("shield").AsPrefab();
-        pickUp.shiled.AddComponent<BoxCollider2D>().size = new Vector2(18, 0.3f);
-        pickUp.shiled.AddComponent<shild>();
-        DropOnThePaddle(pickUp);
+        DropOnThePaddle(PickUp<shildpower>());
         shild shield = Object.FindObjectsOfType<shild>().Single();
         Assert.Equal(-5.4f, shield.transform.position.y, 3);
         Ball.transform.position = new Vector3(-6, -5, 0);
@@ -386,9 +322,7 @@ public class PickUpTests : GameTest
     public void KunaiTakesThePaddleAndTheLevelIsLost()
     {
         Play();
-        kunai pickUp = PickUp<kunai>();
-        pickUp.playerdead = new GameObject("paddle remains").AsPrefab();
-        DropOnThePaddle(pickUp);
+        DropOnThePaddle(PickUp<kunai>());
         Assert.Null(Player);
         Assert.NotNull(GameObject.Find("paddle remains(Clone)"));
         Frames(55);

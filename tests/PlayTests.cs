@@ -41,6 +41,27 @@ public class PlayTests : GameTest
     }
 
     [Fact]
+    public void LevelHandsItsPickUpsToBricksAndItsSteelBrickDropsThemNowAndThen()
+    {
+        Load("2.1");
+        randompower handout = Object.FindObjectsOfType<randompower>().Single();
+        var kinds = Enumerable.Range(2, 18).Select(k => typeof(randompower).GetField("power" + k).GetValue(handout)).ToList();
+        Assert.Equal(16, kinds.Count(p => p != null));
+        Assert.Contains(Object.FindObjectsOfType<superbrick>(), b => b.power != null && kinds.Contains(b.power));
+        Launch();
+        GameObject steel = GameObject.FindGameObjectWithTag("acier");
+        bool dropped = false;
+        for (int n = 0; n < 30; n++)
+        {
+            Ball.transform.position = steel.transform.position - new Vector3(0, 0.6f, 0);
+            Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
+            Frames(4);
+            dropped |= Object.FindObjectsOfType<pwedtimedestroy>().Length > 0;
+        }
+        Assert.True(dropped);
+    }
+
+    [Fact]
     public void SteelBrickDropsThePowerUpOfItsRollsBand()
     {
         var steel = new GameObject("steel").AddComponent<pweracier>();
