@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
+using Object = UnityEngine.Object;
 using Xunit;
 
 // The engine stand-in keeps its state in statics, so tests run one at a time.
@@ -64,6 +66,13 @@ public abstract class GameTest
     {
         Vector3 at = GameObject.Find(name).transform.position;
         Tap(at.x, at.y);
+    }
+
+    /// <summary>The pick-up prefabs that the level's randompower holds in power2 to power19.</summary>
+    protected static GameObject[] PickUps()
+    {
+        randompower handout = Object.FindObjectsOfType<randompower>().Single();
+        return Enumerable.Range(2, 18).Select(k => (GameObject)typeof(randompower).GetField("power" + k).GetValue(handout)).ToArray();
     }
 
     protected bool Toasted() { return console.ToString().Contains("toast: Not enough money Watch Ads to win"); }

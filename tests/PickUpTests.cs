@@ -10,12 +10,7 @@ public class PickUpTests : GameTest
     static superbrick[] Bricks { get { return Object.FindObjectsOfType<superbrick>(); } }
 
     /// <summary>The level's pick-up of that kind, one of the prefabs its randompower hands out.</summary>
-    static T PickUp<T>()
-    {
-        randompower handout = Object.FindObjectsOfType<randompower>().Single();
-        return Enumerable.Range(2, 18).Select(k => (GameObject)typeof(randompower).GetField("power" + k).GetValue(handout))
-            .Single(p => p != null && p.GetComponent<T>() != null).GetComponent<T>();
-    }
+    static T PickUp<T>() { return PickUps().Single(p => p != null && p.GetComponent<T>() != null).GetComponent<T>(); }
 
     /// <summary>The level with its ball launched and then held still, out of the way, at the point.</summary>
     void Play(float x = -6, float y = 0)

@@ -44,8 +44,7 @@ public class PlayTests : GameTest
     public void LevelHandsItsPickUpsToBricksAndItsSteelBrickDropsThemNowAndThen()
     {
         Load("2.1");
-        randompower handout = Object.FindObjectsOfType<randompower>().Single();
-        var kinds = Enumerable.Range(2, 18).Select(k => typeof(randompower).GetField("power" + k).GetValue(handout)).ToList();
+        GameObject[] kinds = PickUps();
         Assert.Equal(16, kinds.Count(p => p != null));
         Assert.Contains(Object.FindObjectsOfType<superbrick>(), b => b.power != null && kinds.Contains(b.power));
         Launch();
