@@ -269,7 +269,8 @@ public static class Scenes
         GameObject plainBall = Prefab("plain ball", 0, false, true, "ball");
         plainBall.AddComponent<ballsmov>();
         fireball fire = PickUp<fireball>();
-        fire.fireballpref = Prefab("fire ball", 0, true, true, "ball");
+        fire.fireballpref = Prefab("fire ball", 0, false, true, "ball");
+        fire.fireballpref.AddComponent<CircleCollider2D>().isTrigger = true;
         fire.fireballpref.AddComponent<fireballmov>().ballpref = plainBall;
         exball exploding = PickUp<exball>();
         exploding.exballpref = Prefab("exploding ball", 0, false, true, "ball");

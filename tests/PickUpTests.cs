@@ -100,24 +100,22 @@ public class PickUpTests : GameTest
     }
 
     [Fact]
-    public void FireBallPassesThroughBricksCountingHitsThenTurnsPlainAfterTenSeconds()
+    public void FireBallBouncesBackDownHittingTheBrickItMeetsThenTurnsPlainAfterTenSeconds()
     {
         Play(0, -4);
         DropOnThePaddle(PickUp<fireball>());
         GameObject fire = Ball;
-        fire.transform.position = new Vector3(-4, 2, 0);
         fire.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 7);
-        Frames(12);
-        Assert.DoesNotContain(Bricks, b => b.transform.position.x == -4);
-        Assert.Equal(6, Bricks.Length);
-        fire.transform.position = new Vector3(-4, 0, 0);
-        fire.GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
-        Frames(470);
+        Frames(46);
+        Assert.Equal(-7, fire.GetComponent<Rigidbody2D>().velocity.y, 3);
+        Assert.DoesNotContain(Bricks, b => b.transform.position.x == 0);
+        Frames(430);
         Assert.True(fire != null);
-        Frames(20);
+        Frames(30);
         Assert.True(fire == null);
         Assert.NotNull(Ball.GetComponent<ballsmov>());
-        Assert.Equal(-4, Ball.transform.position.x, 3);
+        Assert.Equal(49, Ball.GetComponent<Rigidbody2D>().velocity.sqrMagnitude, 1);
+        Assert.Null(GameObject.Find("lose"));
     }
 
     [Fact]
