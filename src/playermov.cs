@@ -104,8 +104,10 @@ public class playermov : MonoBehaviour {
 
 	void normalspeed(){
 		speed = new Vector3(0.2f,0f,0f);
+		CancelInvoke("normalspeed");
 	}
 	void normaltime(){
 		Time.timeScale = 1;
+		CancelInvoke("normaltime");
 	}
 }

@@ -60,6 +60,12 @@ public class LevelTests : GameTest
         Assert.Equal(speed, paddle.speed.x);
         Frames(10);
         Assert.Equal(0.2f, paddle.speed.x);
+        // A second change, caught after the first reverted, lasts its own time too.
+        paddle.speed = new Vector3(speed, 0, 0);
+        Frames(seconds * 50 - 5);
+        Assert.Equal(speed, paddle.speed.x);
+        Frames(10);
+        Assert.Equal(0.2f, paddle.speed.x);
     }
 
     [Fact]
@@ -69,6 +75,12 @@ public class LevelTests : GameTest
         Time.timeScale = 2;
         Frames(1);
         Assert.Equal(0.4f, Player.GetComponent<playermov>().speed.x);
+        Frames(245);
+        Assert.Equal(2, Time.timeScale);
+        Frames(10);
+        Assert.Equal(1, Time.timeScale);
+        // A second double time, caught after the first ended, lasts its ten seconds too.
+        Time.timeScale = 2;
         Frames(245);
         Assert.Equal(2, Time.timeScale);
         Frames(10);

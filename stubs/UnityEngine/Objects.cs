@@ -132,6 +132,7 @@ namespace UnityEngine
         internal bool awake, started;
 
         public void Invoke(string methodName, float time) { Engine.Schedule(this, methodName, time); }
+        public void CancelInvoke(string methodName) { Engine.Unschedule(this, methodName); }
     }
 
     public class Transform : Component
