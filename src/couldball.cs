@@ -44,7 +44,7 @@ public class couldball : MonoBehaviour {
 
             }
         }
-        if (this.ballmove == null)
+        if (this.ballmove == null && ball != null)
         {
             if (coll.gameObject.tag == "Player")
             {

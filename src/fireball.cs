@@ -42,7 +42,7 @@ public class fireball : MonoBehaviour {
 				}
 			}
 			// A ball without ballmov swaps at once, with no first check.
-			if (ballmove == null && coll.gameObject.tag == "Player") {
+			if (ballmove == null && ball != null && coll.gameObject.tag == "Player") {
 
 				ball2 = Instantiate (fireballpref, new Vector3 (ball.transform.position.x, ball.transform.position.y, -5f), ball.transform.rotation) as GameObject;
 				ball2.GetComponent<Rigidbody2D> ().velocity = ball.GetComponent<Rigidbody2D> ().velocity;

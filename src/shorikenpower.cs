@@ -71,6 +71,8 @@ public class shorikenpower : MonoBehaviour {
 			// Hiding the sprite lets the pending volleys still fire from this object before it is
 			// destroyed.
 			col.color = Color.clear;
+			// Caught once: a second touch of the falling pickup throws no more volleys.
+			gameObject.GetComponent<Collider2D>().enabled = false;
 
 			// Two volleys, half a second apart, as timed here.
 			Invoke ("shot1", 0);
@@ -85,6 +87,7 @@ public class shorikenpower : MonoBehaviour {
 		if(ballmove == null && coll.gameObject.tag == "Player")
 		{
 			col.color = Color.clear;
+			gameObject.GetComponent<Collider2D>().enabled = false;
 
 			Invoke ("shot1",  0);
 			Invoke ("shot1", 0.5f);
