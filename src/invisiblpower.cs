@@ -20,7 +20,7 @@ public class invisiblpower : MonoBehaviour {
 			Destroy(gameObject);
 		
 
-			if (ball.GetComponent <Animation>() != null) {	
+			if (ball != null && ball.GetComponent <Animation>() != null) {	
 
 				ball.GetComponent <Animation>().Play();
 

@@ -152,12 +152,13 @@ public class PickUpTests : GameTest
 
     [Theory]
     [InlineData("fireball")]
+    [InlineData("exball")]
     [InlineData("couldball")]
     public void BallPickUpCaughtJustAfterTheBallFellOutMakesNoBall(string kind)
     {
         Play(-6, -5.95f);
         Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -7);
-        DropOnThePaddle(kind == "fireball" ? PickUp<fireball>() : (Component)PickUp<couldball>());
+        DropOnThePaddle(kind == "fireball" ? PickUp<fireball>() : kind == "exball" ? PickUp<exball>() : (Component)PickUp<couldball>());
         Assert.Null(Ball);
         Assert.Empty(Object.FindObjectsOfType<couldballmov>());
         Assert.NotNull(GameObject.Find("lose"));
