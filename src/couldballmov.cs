@@ -41,9 +41,8 @@ public class couldballmov : MonoBehaviour {
     {
         if (coll.gameObject.tag == "brick")
         {
-            // Random.Range with int arguments gives a whole number from 0 to 4, stored as a float.
-            // So 0 and 1 go to by1, 2 to by2, 3 to by3 and 4 to by4.
-            float rand = Random.Range(0, 5);
+            // The float range covers 0 to 5, one band of width 1 for each of by1 to by5.
+            float rand = Random.Range(0f, 5f);
             if (rand>=0&&rand<=1)
             {
                 by1.Play();

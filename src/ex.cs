@@ -63,9 +63,9 @@ public class ex : MonoBehaviour
 		void OnTriggerEnter2D (Collider2D coll)
 		{
 		if (coll.gameObject.tag == "brick") {
-			// r is an integer, so exactly one branch runs and each brick entry adds exactly one
-			// hit to the brick's superbrick.
-			var r = Random.Range (0, 5);
+			// The float range covers 0 to 5 and the bands don't overlap, so exactly one branch runs
+			// and each brick entry adds exactly one hit to the brick's superbrick.
+			var r = Random.Range (0f, 5f);
 				if (r >= 0f && r <= 1f) {
 					by1.Play ();
 					coll.gameObject.GetComponentInChildren<superbrick> ().hitnum += 1f;

@@ -210,7 +210,7 @@ public class fireballmov : MonoBehaviour
 		{
 
 		if (coll.gameObject.tag == "brick") {
-			var r = Random.Range (0, 5);
+			var r = Random.Range (0f, 5f);
 			if (r >= 0f && r <= 1f) {
 				by1.Play ();
 				coll.gameObject.GetComponentInChildren<superbrick> ().hitnum += 1f;

@@ -73,7 +73,7 @@ public class pinball : MonoBehaviour {
 			hitnum = hitnum+1;
 				// Picks a collision sound at random. Each branch also adds a hit to the brick's
 				// superbrick, so every brick needs one on itself or a child.
-				float random=Random.Range(0,5);
+				float random=Random.Range(0f,5f);
 				if (random>=0 && random<=1){
 					by1.Play();
 				coll.gameObject.GetComponentInChildren<superbrick> ().hitnum=coll.gameObject.GetComponentInChildren<superbrick> ().hitnum+1;

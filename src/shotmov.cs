@@ -106,9 +106,9 @@ public class shotmov : MonoBehaviour
         if (coll.gameObject.tag == "brick")
         {
 
-            // The int overload returns 0 to 4, so only the first four branches can run and by5 is
-            // never chosen; every branch adds exactly one hit.
-            float ran2 = Random.Range(0, 5);
+            // The float range covers 0 to 5, so any of the five branches can run; every branch adds
+            // exactly one hit.
+            float ran2 = Random.Range(0f, 5f);
             if (ran2 >= 0 && ran2 <= 1)
             {
                 by1.Play();

@@ -65,9 +65,9 @@ public class superbrick : MonoBehaviour
         if (coll.gameObject.tag == "ball")
         {
 
-            // The int overload returns 0 to 4, so only the first four branches run; each adds
+            // The float range covers 0 to 5, so any of the five branches can run; each adds
             // exactly one hit.
-            float ran2 = Random.Range(0, 5);
+            float ran2 = Random.Range(0f, 5f);
             if (ran2 >= 0 && ran2 <= 1)
             {
                 by1.m_volume = PlayerPrefs.GetFloat("son");
