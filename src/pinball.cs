@@ -147,14 +147,14 @@ public class pinball : MonoBehaviour {
 		if (this.GetComponent<Rigidbody2D>().velocity.x > -0.5) {
 			if (this.GetComponent<Rigidbody2D>().velocity.x < 0.5) {
 				if (this.gameObject.transform.position.x > 9 ){
-					this.GetComponent<Rigidbody2D>().velocity= new Vector2(1,this.GetComponent<Rigidbody2D>().velocity.y);
+					this.GetComponent<Rigidbody2D>().velocity= new Vector2(-1,this.GetComponent<Rigidbody2D>().velocity.y);
 				}
 			}
 		}
 		if (this.GetComponent<Rigidbody2D>().velocity.x > -0.5) {
 			if (this.GetComponent<Rigidbody2D>().velocity.x < 0.5) {
 				if (this.gameObject.transform.position.x < -9 ){
-					this.GetComponent<Rigidbody2D>().velocity= new Vector2(-1,this.GetComponent<Rigidbody2D>().velocity.y);
+					this.GetComponent<Rigidbody2D>().velocity= new Vector2(1,this.GetComponent<Rigidbody2D>().velocity.y);
 				}
 
 			}

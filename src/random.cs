@@ -61,14 +61,14 @@ public class random : MonoBehaviour {
 		if (GetComponent<Rigidbody2D> ().velocity.x > -0.5) {
 			if (GetComponent<Rigidbody2D> ().velocity.x < 0.5) {
 				if (this.gameObject.transform.position.x > 9 ){
-					GetComponent<Rigidbody2D> ().velocity= new Vector2(1,GetComponent<Rigidbody2D> ().velocity.y);
+					GetComponent<Rigidbody2D> ().velocity= new Vector2(-1,GetComponent<Rigidbody2D> ().velocity.y);
 				}
 			}
 		}
 		if (GetComponent<Rigidbody2D> ().velocity.x > -0.5) {
 			if (GetComponent<Rigidbody2D> ().velocity.x < 0.5) {
 				if (this.gameObject.transform.position.x < -9 ){
-					GetComponent<Rigidbody2D> ().velocity= new Vector2(-1,GetComponent<Rigidbody2D> ().velocity.y);
+					GetComponent<Rigidbody2D> ().velocity= new Vector2(1,GetComponent<Rigidbody2D> ().velocity.y);
 				}
 			}
 		}

@@ -77,26 +77,26 @@ public class shotmov : MonoBehaviour
             Destroy(gameObject);
 
         }
-        // A nearly vertical shot (|x speed| under 0.5) beyond x = 9 gets x speed 1, which moves it
-        // further right.
+        // A nearly vertical shot (|x speed| under 0.5) beyond x = 9 gets x speed -1, which moves it
+        // back toward the middle.
         if (GetComponent<Rigidbody2D>().velocity.x > -0.5f)
         {
             if (GetComponent<Rigidbody2D>().velocity.x < 0.5f)
             {
                 if (gameObject.transform.position.x > 9)
                 {
-                    GetComponent<Rigidbody2D>().velocity = new Vector2(1, GetComponent<Rigidbody2D>().velocity.y);
+                    GetComponent<Rigidbody2D>().velocity = new Vector2(-1, GetComponent<Rigidbody2D>().velocity.y);
                 }
             }
         }
-        // Same check on the left edge: beyond x = -9 the x speed becomes -1.
+        // Same check on the left edge: beyond x = -9 the x speed becomes 1.
         if (GetComponent<Rigidbody2D>().velocity.x > -0.5f)
         {
             if (GetComponent<Rigidbody2D>().velocity.x < 0.5f)
             {
                 if (gameObject.transform.position.x < -9)
                 {
-                    GetComponent<Rigidbody2D>().velocity = new Vector2(-1, GetComponent<Rigidbody2D>().velocity.y);
+                    GetComponent<Rigidbody2D>().velocity = new Vector2(1, GetComponent<Rigidbody2D>().velocity.y);
                 }
             }
         }
