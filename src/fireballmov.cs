@@ -247,8 +247,8 @@ public class fireballmov : MonoBehaviour
 			if (gameObject.transform.position.x < -9){
 			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x + 0.25f, gameObject.transform.position.y + 0.25f, 5f), gameObject.transform.rotation) as GameObject;
 			}
-		if (gameObject.transform.position.x > -9 ){
-			if(gameObject.transform.position.x < 9){
+		if (gameObject.transform.position.x >= -9 ){
+			if(gameObject.transform.position.x <= 9){
 			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 5f), gameObject.transform.rotation) as GameObject;
 			}
 			}
