@@ -12,7 +12,7 @@ public class fallingrandom : MonoBehaviour
 	
 		void Start ()
 		{
-		timetofally = Random.Range (1, 2);
+		timetofally = Random.Range (1f, 2f);
 		timetoy = timetofally;
 		// The step size is chosen once per object and lies between 0.1 and 0.2 units down.
 		movey = Random.Range (-0.2f, -0.1f);

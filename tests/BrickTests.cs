@@ -32,7 +32,7 @@ public class BrickTests : GameTest
         Load("3.2t");
         GameObject[] moving = new[] { "falling brick", "drifting brick", "moving brick", "turning brick" }.Select(GameObject.Find).ToArray();
         Vector3[] at = moving.Select(o => o.transform.position).ToArray();
-        Frames(60);
+        Frames(102);
         Assert.All(moving.Zip(at), p => Assert.NotEqual(p.Second, p.First.transform.position));
         Load("3.3t");
         Launch();
@@ -59,16 +59,23 @@ public class BrickTests : GameTest
     }
 
     [Fact]
-    public void FallingRandomDriftsDownOneStepASecond()
+    public void FallingRandomDriftsDownOneStepAtItsOwnInterval()
     {
         Level("1.2");
-        GameObject brick = GameObject.Find("drifting brick");
-        Frames(52);
-        float step = brick.transform.position.y - 1;
+        Transform brick = GameObject.Find("drifting brick").transform;
+        var steps = new System.Collections.Generic.List<(float time, float y)>();
+        for (int frame = 0; frame < 500; frame++)
+        {
+            Frames(1);
+            if (brick.position.y != (steps.Count == 0 ? 1 : steps[^1].y)) steps.Add((Time.time, brick.position.y));
+        }
+        float step = steps[0].y - 1, interval = steps[1].time - steps[0].time;
         Assert.InRange(step, -0.2f, -0.1f);
-        Frames(250);
-        // Each step waits for the first frame past its second: 1.02 s apart.
-        Assert.Equal(1 + 5 * step, brick.transform.position.y, 3);
+        // Each step waits for the first frame past its interval, of 1 to 2 s, that the brick keeps.
+        Assert.InRange(interval, 1, 2.02f);
+        Assert.InRange(steps.Count, 4, 10);
+        Assert.All(steps.Select((s, n) => (s, n)), p => Assert.Equal(1 + (p.n + 1) * step, p.s.y, 3));
+        Assert.All(steps.Skip(1).Zip(steps), p => Assert.Equal(interval, p.First.time - p.Second.time, 3));
     }
 
     [Fact]
