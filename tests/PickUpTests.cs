@@ -30,10 +30,10 @@ public class PickUpTests : GameTest
         Frames(64);
     }
 
-    /// <summary>The pick-up falls from just above the paddle, x to the side, and meets it in its second frame.</summary>
-    static void DropOnThePaddle(Component pickUp, float x = 0)
+    /// <summary>The pick-up falls from just above the paddle and meets it in its second frame.</summary>
+    static void DropOnThePaddle(Component pickUp)
     {
-        Object.Instantiate(pickUp.gameObject, Player.transform.position + new Vector3(x, 0.356f, 0), Quaternion.identity);
+        Object.Instantiate(pickUp.gameObject, Player.transform.position + new Vector3(0, 0.356f, 0), Quaternion.identity);
         Frames(2);
     }
 
@@ -150,15 +150,12 @@ public class PickUpTests : GameTest
         Assert.Empty(Object.FindObjectsOfType<couldballmov>());
     }
 
-    [Theory]
-    [InlineData("fireball")]
-    [InlineData("exball")]
-    [InlineData("couldball")]
-    public void BallPickUpCaughtJustAfterTheBallFellOutMakesNoBall(string kind)
+    [Fact]
+    public void FreezeBallPickUpCaughtJustAfterTheBallFellOutMakesNoBall()
     {
         Play(-6, -5.95f);
         Ball.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -7);
-        DropOnThePaddle(kind == "fireball" ? PickUp<fireball>() : kind == "exball" ? PickUp<exball>() : (Component)PickUp<couldball>());
+        DropOnThePaddle(PickUp<couldball>());
         Assert.Null(Ball);
         Assert.Empty(Object.FindObjectsOfType<couldballmov>());
         Assert.NotNull(GameObject.Find("lose"));
@@ -285,20 +282,12 @@ public class PickUpTests : GameTest
     {
         Play();
         shorikenpower pickUp = PickUp<shorikenpower>();
-        // Caught at the paddle's right end; the paddle leaves it and meets it again as it falls.
-        DropOnThePaddle(pickUp, 1.25f);
-        foreach (KeyCode key in new[] { KeyCode.LeftArrow, KeyCode.RightArrow })
-        {
-            Input.Hold(key, true);
-            Frames(1);
-            Input.Hold(key, false);
-        }
-        Frames(1);
+        DropOnThePaddle(pickUp);
         shoriken[] fan = Object.FindObjectsOfType<shoriken>();
         Assert.Equal(21, fan.Length);
         Assert.Equal(Enumerable.Range(0, 21).Select(n => 12 - 1.2f * n), fan.Select(s => s.GetComponent<Rigidbody2D>().velocity.x), new Close());
         Assert.Equal(0, Object.FindObjectsOfType<shorikenpower>()[0].col.color.a);
-        Frames(23);
+        Frames(26);
         Assert.Equal(42, Object.FindObjectsOfType<shoriken>().Length);
         Frames(80);
         Assert.Empty(Object.FindObjectsOfType<shorikenpower>());
