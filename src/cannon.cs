@@ -12,7 +12,7 @@ public class cannon : MonoBehaviour {
         // shotrat starts at 0, so the first shot fires at once, then one every 0.4 s.
         if (nextshot > shotrat)
         {
-            shoting = Instantiate(shot, this.gameObject.transform.position, this.gameObject.transform.rotation) as GameObject;
+            shoting = Instantiate(shot, this.gameObject.transform.position, this.gameObject.transform.rotation);
             shoting.GetComponent<Rigidbody2D>().AddForce(new Vector2(0, 1000));
             shotrat = Time.time + 0.4f;
         }

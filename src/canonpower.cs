@@ -33,8 +33,8 @@ public class canonpower : MonoBehaviour {
 
                 // Side offsets scale with paddle width: at scale 1.2 they are +1.596 and -1.56,
                 // both 0.28 up. Parenting keeps the cannons on the paddle as it moves.
-                cannon1 = Instantiate(cannonpref, player.transform.position + new Vector3(1.33f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation) as GameObject;
-                cannon2 = Instantiate(cannonpref, player.transform.position + new Vector3(-1.3f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation) as GameObject;
+                cannon1 = Instantiate(cannonpref, player.transform.position + new Vector3(1.33f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation);
+                cannon2 = Instantiate(cannonpref, player.transform.position + new Vector3(-1.3f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation);
                 cannon1.transform.parent = player.transform;
                 cannon2.transform.parent = player.transform;
                 Destroy(this.gameObject);
@@ -46,8 +46,8 @@ public class canonpower : MonoBehaviour {
             if (coll.gameObject.tag == "Player" && GameObject.FindGameObjectsWithTag("cannon").Length == 0)
             {
 
-                cannon1 = Instantiate(cannonpref, player.transform.position + new Vector3(1.33f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation) as GameObject;
-                cannon2 = Instantiate(cannonpref, player.transform.position + new Vector3(-1.3f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation) as GameObject;
+                cannon1 = Instantiate(cannonpref, player.transform.position + new Vector3(1.33f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation);
+                cannon2 = Instantiate(cannonpref, player.transform.position + new Vector3(-1.3f * player.transform.localScale.x, 0.28f, 0), player.transform.rotation);
                 cannon1.transform.parent = player.transform;
                 cannon2.transform.parent = player.transform;
                 Destroy(this.gameObject);

@@ -32,9 +32,9 @@ public class couldball : MonoBehaviour {
             {
 
                 // Copies sit at z -5 and share the ball's rotation.
-                couldball1 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation) as GameObject;
-                couldball2 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation) as GameObject;
-                couldball3 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation) as GameObject;
+                couldball1 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation);
+                couldball2 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation);
+                couldball3 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation);
                 // Velocities fan out from the source: for (2,6) the copies get (3,9), (7,6) and
                 // (-3,6).
                 couldball1.GetComponent<Rigidbody2D>().velocity = ball.GetComponent<Rigidbody2D>().velocity * 1.5f;
@@ -49,9 +49,9 @@ public class couldball : MonoBehaviour {
             if (coll.gameObject.tag == "Player")
             {
 
-                couldball1 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation) as GameObject;
-                couldball2 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation) as GameObject;
-                couldball3 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation) as GameObject;
+                couldball1 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation);
+                couldball2 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation);
+                couldball3 = Instantiate(couldballpref, new Vector3(ball.transform.position.x, ball.transform.position.y, -5), ball.transform.rotation);
                 couldball1.GetComponent<Rigidbody2D>().velocity = ball.GetComponent<Rigidbody2D>().velocity * 1.5f;
                 couldball2.GetComponent<Rigidbody2D>().velocity = ball.GetComponent<Rigidbody2D>().velocity + new Vector2(5, 0);
                 couldball3.GetComponent<Rigidbody2D>().velocity = ball.GetComponent<Rigidbody2D>().velocity + new Vector2(-5, 0);

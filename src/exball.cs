@@ -37,7 +37,7 @@ public class exball : MonoBehaviour
 
 									// The new ball keeps the old velocity, so its path carries on
 									// unbroken.
-									exball1 = Instantiate (exballpref, ball.transform.position + new Vector3 (0f, 0f, 5f), ball.transform.rotation) as GameObject;
+									exball1 = Instantiate (exballpref, ball.transform.position + new Vector3 (0f, 0f, 5f), ball.transform.rotation);
 							exball1.GetComponent<Rigidbody2D> ().velocity = ball.GetComponent<Rigidbody2D> ().velocity;
 							Destroy (ball);
 							Destroy (gameObject);
@@ -48,7 +48,7 @@ public class exball : MonoBehaviour
 		// A ball without ballmov swaps at once, with no first check.
 		if (ballmove == null && ball != null && coll.gameObject.tag == "Player") {
 
-			exball1 = Instantiate (exballpref, ball.transform.position + new Vector3 (0f, 0f, 5f), ball.transform.rotation) as GameObject;
+			exball1 = Instantiate (exballpref, ball.transform.position + new Vector3 (0f, 0f, 5f), ball.transform.rotation);
 			exball1.GetComponent<Rigidbody2D> ().velocity = ball.GetComponent<Rigidbody2D> ().velocity;
 			Destroy (ball);
 			Destroy (gameObject);

@@ -165,7 +165,7 @@ public class exballmov : MonoBehaviour
 
 		
 			             
-			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 5f), gameObject.transform.rotation) as GameObject;
+			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 5f), gameObject.transform.rotation);
 			ball.GetComponent<Rigidbody2D> ().velocity = gameObject.GetComponent<Rigidbody2D> ().velocity;
 
 			Destroy (gameObject);

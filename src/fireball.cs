@@ -33,7 +33,7 @@ public class fireball : MonoBehaviour {
 
 					// The fire ball is placed at z -5 instead of keeping the old z, and it
 					// inherits the old velocity.
-					ball2 = Instantiate (fireballpref, new Vector3 (ball.transform.position.x, ball.transform.position.y, -5f), ball.transform.rotation) as GameObject;
+					ball2 = Instantiate (fireballpref, new Vector3 (ball.transform.position.x, ball.transform.position.y, -5f), ball.transform.rotation);
 					ball2.GetComponent<Rigidbody2D> ().velocity = ball.GetComponent<Rigidbody2D> ().velocity;
 					Destroy (ball);
 					Destroy (gameObject);
@@ -44,7 +44,7 @@ public class fireball : MonoBehaviour {
 			// A ball without ballmov swaps at once, with no first check.
 			if (ballmove == null && ball != null && coll.gameObject.tag == "Player") {
 
-				ball2 = Instantiate (fireballpref, new Vector3 (ball.transform.position.x, ball.transform.position.y, -5f), ball.transform.rotation) as GameObject;
+				ball2 = Instantiate (fireballpref, new Vector3 (ball.transform.position.x, ball.transform.position.y, -5f), ball.transform.rotation);
 				ball2.GetComponent<Rigidbody2D> ().velocity = ball.GetComponent<Rigidbody2D> ().velocity;
 				Destroy (ball);
 				Destroy (gameObject);

@@ -242,14 +242,14 @@ public class fireballmov : MonoBehaviour
 		/// </summary>
 		void des(){
 			if (gameObject.transform.position.x > 9){
-			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x - 0.25f, gameObject.transform.position.y - 0.25f, 5f), gameObject.transform.rotation) as GameObject;
+			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x - 0.25f, gameObject.transform.position.y - 0.25f, 5f), gameObject.transform.rotation);
 			}
 			if (gameObject.transform.position.x < -9){
-			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x + 0.25f, gameObject.transform.position.y + 0.25f, 5f), gameObject.transform.rotation) as GameObject;
+			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x + 0.25f, gameObject.transform.position.y + 0.25f, 5f), gameObject.transform.rotation);
 			}
 		if (gameObject.transform.position.x >= -9 ){
 			if(gameObject.transform.position.x <= 9){
-			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 5f), gameObject.transform.rotation) as GameObject;
+			ball = Instantiate (ballpref, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 5f), gameObject.transform.rotation);
 			}
 			}
 		ball.GetComponent<Rigidbody2D> ().velocity = gameObject.GetComponent<Rigidbody2D> ().velocity;

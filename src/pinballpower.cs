@@ -25,9 +25,9 @@ public class pinballpower : MonoBehaviour {
 			if (coll.gameObject.tag=="Player"  && !ballmove.first) {
 				// Spawns three balls along y = 4.7 at x = -5, 0 and 5. Each gets a random
 				// horizontal speed from -5 to 4 and no vertical speed.
-				pinball1= Instantiate(pinballpref, new Vector3(0f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0))) as GameObject;
-					pinball2= Instantiate(pinballpref, new Vector3(-5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0))) as GameObject;
-					pinball3= Instantiate(pinballpref, new Vector3(5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0))) as GameObject;
+				pinball1= Instantiate(pinballpref, new Vector3(0f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0)));
+					pinball2= Instantiate(pinballpref, new Vector3(-5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0)));
+					pinball3= Instantiate(pinballpref, new Vector3(5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0)));
 				pinball1.GetComponent<Rigidbody2D>().velocity=new Vector2(Random.Range(-5,5),0);
 				pinball2.GetComponent<Rigidbody2D>().velocity=new Vector2(Random.Range(-5,5),0);
 				pinball3.GetComponent<Rigidbody2D>().velocity=new Vector2(Random.Range(-5,5),0);
@@ -39,9 +39,9 @@ public class pinballpower : MonoBehaviour {
 		if (ballmove == null ) {
 			
 					if (coll.gameObject.tag=="Player"  ) {
-					pinball1= Instantiate(pinballpref, new Vector3(0f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0))) as GameObject;
-					pinball2= Instantiate(pinballpref, new Vector3(-5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0))) as GameObject;
-					pinball3= Instantiate(pinballpref, new Vector3(5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0))) as GameObject;
+					pinball1= Instantiate(pinballpref, new Vector3(0f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0)));
+					pinball2= Instantiate(pinballpref, new Vector3(-5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0)));
+					pinball3= Instantiate(pinballpref, new Vector3(5f,4.7f,0f),Quaternion.Euler(new Vector3(0,0,0)));
 					pinball1.GetComponent<Rigidbody2D>().velocity=new Vector2(Random.Range(-5,5),0);
 					pinball2.GetComponent<Rigidbody2D>().velocity=new Vector2(Random.Range(-5,5),0);
 					pinball3.GetComponent<Rigidbody2D>().velocity=new Vector2(Random.Range(-5,5),0);

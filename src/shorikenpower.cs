@@ -104,37 +104,37 @@ public class shorikenpower : MonoBehaviour {
 	/// </summary>
 	void shot1()
 	{
-		shoriken1 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken2 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken1 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken2 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken3 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken4 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken3 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken4 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken5 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken6 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken5 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken6 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken7 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken8 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken7 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken8 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken9 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken10 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken9 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken10 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken11 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken12 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken11 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken12 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken13 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken14 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken13 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken14 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken15 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken16 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken15 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken16 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken17 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken18 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken17 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken18 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken19 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
-		shoriken20 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken19 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
+		shoriken20 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
-		shoriken21 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation) as GameObject;
+		shoriken21 = Instantiate(shorikenpref, player.transform.position + new Vector3(0,0,-5),player.transform.rotation);
 
 
 		// Horizontal speed steps by 1.2 from 12 to -12 and the vertical speed is always 10. That

@@ -57,11 +57,11 @@ public class supercold : MonoBehaviour
                             PlayerPrefs.SetFloat("couldnum", PlayerPrefs.GetFloat("couldnum") - 1);
                             // Stock is spent before spawning, and the return keeps the purchase
                             // branch below from running on the same tap.
-                            couldball1 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                            couldball2 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                            couldball3 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                            couldball4 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                            couldball5 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
+                            couldball1 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                            couldball2 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                            couldball3 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                            couldball4 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                            couldball5 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
                             // Fixed spread of x speeds 12, 6, 1.2, -6 and -12, all with upward
                             // speed 10.
                             couldball1.GetComponent<Rigidbody2D>().velocity = new Vector2(12, 10);
@@ -82,11 +82,11 @@ public class supercold : MonoBehaviour
                     if (PlayerPrefs.GetFloat("couldnum") > 0)
                     {
                         PlayerPrefs.SetFloat("couldnum", PlayerPrefs.GetFloat("couldnum") - 1);
-                        couldball1 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                        couldball2 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                        couldball3 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                        couldball4 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
-                        couldball5 = Instantiate(couldballpref, player.transform.position, player.transform.rotation) as GameObject;
+                        couldball1 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                        couldball2 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                        couldball3 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                        couldball4 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
+                        couldball5 = Instantiate(couldballpref, player.transform.position, player.transform.rotation);
                         couldball1.GetComponent<Rigidbody2D>().velocity = new Vector2(12, 10);
                         couldball2.GetComponent<Rigidbody2D>().velocity = new Vector2(6, 10);
                         couldball3.GetComponent<Rigidbody2D>().velocity = new Vector2(1.2f, 10);
